@@ -173,7 +173,7 @@ internal sealed class ColumnPickerForm : Form
 		tabControl.ItemSize = new Size(58, 1);
 		tabControl.Location = new Point(0, 25);
 		tabControl.Name = "tabControl_main";
-		tabControl.SetSelectedIndex(0);
+		tabControl.SetPageIndex(0);
 		tabControl.SetShowToolTips(false);
 		tabControl.Size = new Size(669, 305);
 		tabControl.TabIndex = 4;

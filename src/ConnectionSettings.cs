@@ -26,6 +26,11 @@ internal sealed class ConnectionSettings
 
 	private bool verified;
 
+	public ConnectionSettings(AppController hostSession)
+	{
+		SetHostSession(hostSession);
+	}
+
 	public AppController GetHostSession()
 	{
 		return hostSession;
@@ -155,7 +160,7 @@ internal sealed class ConnectionSettings
 		}
 		using (MailSettingsForm settingsForm = new MailSettingsForm())
 		{
-			settingsForm.Settings(this);
+			settingsForm.Settings = this;
 			if (settingsForm.ShowDialog() == DialogResult.OK)
 			{
 				result = SaveSettings();

@@ -44,6 +44,11 @@ internal sealed class EntryListForm : System.Windows.Forms.Form
 
 	private System.Windows.Forms.LinkLabel registerLink;
 
+	public EntryListForm()
+	{
+		InitializeComponent();
+	}
+
 	public EntryPresenter GetModel()
 	{
 		return model;
@@ -247,8 +252,8 @@ internal sealed class EntryListForm : System.Windows.Forms.Form
 
 	private void RequestRegistration()
 	{
-		GetModel().GetProfile().GetSettings().SetRegistrationRequested(true);
-		GetModel().GetProfile().GetSettings().Save();
+		GetModel().GetProfile().GetSettings().SetHasHeaderRow(true);
+		GetModel().GetProfile().GetSettings().SaveSettings();
 		GetModel().RaiseChanged();
 	}
 

@@ -10,6 +10,12 @@ internal sealed class EntryPresenter
 
 	private string dataFolder;
 
+	public EntryPresenter(AppController profile)
+	{
+		SetProfile(profile);
+		InitializeTable();
+	}
+
 	public void AddChangedHandler(System.EventHandler handler)
 	{
 		System.EventHandler eventHandler = changed;

@@ -188,6 +188,13 @@ internal sealed partial class JobSettings
 
 	#region app\\任务配置文件参数管理
 
+	public JobSettings(AppController context)
+	{
+		SetContext(context);
+		InitializeSettings();
+		BuildRecordTable();
+	}
+
 	/// <summary>
 	/// 程序(不是窗体和进度条等)的上一级目录,用于参数的保存
 	/// </summary>
@@ -744,7 +751,7 @@ internal sealed partial class JobSettings
 	/// </summary>
 	public string GetConfigPath()
 	{
-		return string.Format(ResourceStrings.GetString(1973697966), GetContext().cu(), GetJobId().ToString());
+		return string.Format(ResourceStrings.GetString(1973697966), GetContext().GetJobsFolder(), GetJobId().ToString());
 	}
 
 	/// <summary>
@@ -752,7 +759,7 @@ internal sealed partial class JobSettings
 	/// </summary>
 	public string GetDataPath()
 	{
-		return string.Format(ResourceStrings.GetString(1973698129), GetContext().cu(), GetJobId().ToString());
+		return string.Format(ResourceStrings.GetString(1973698129), GetContext().GetJobsFolder(), GetJobId().ToString());
 	}
 
 	/// <summary>
@@ -939,7 +946,7 @@ internal sealed partial class JobSettings
 		var result = false;
 		if (!LoadState(id))
 		{
-			GetContext().aoa(string.Format(ResourceStrings.GetString(1973695200), GetErrorMessage()));
+			GetContext().ShowError(string.Format(ResourceStrings.GetString(1973695200), GetErrorMessage()));
 			return result;
 		}
 		result = ShowEditor();
@@ -966,7 +973,7 @@ internal sealed partial class JobSettings
 			return result;
 		}
 
-		folder = Utilities.DataHelper.aip(folder);
+		folder = Utilities.DataHelper.AppendSeparator(folder);
 
 		if (!File.Exists(string.Format(ResourceStrings.GetString(1973695315), folder)))
 		{
@@ -989,7 +996,7 @@ internal sealed partial class JobSettings
 	{
 		var installPath = string.Empty;
 
-		var iniPath = string.Format(ResourceStrings.GetString(1973695337), Utilities.DataHelper.aip(Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles)));
+		var iniPath = string.Format(ResourceStrings.GetString(1973695337), Utilities.DataHelper.AppendSeparator(Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles)));
 		if (!File.Exists(iniPath))
 		{
 			return installPath;
@@ -999,7 +1006,7 @@ internal sealed partial class JobSettings
 
 		if (!string.IsNullOrEmpty(installPath))
 		{
-			installPath = Utilities.DataHelper.aip(installPath);
+			installPath = Utilities.DataHelper.AppendSeparator(installPath);
 		}
 		return installPath;
 	}
@@ -1018,7 +1025,7 @@ internal sealed partial class JobSettings
 			SetErrorMessage(ResourceStrings.GetString(1973688220));
 			return result;
 		}
-		folder = Utilities.DataHelper.aip(folder);
+		folder = Utilities.DataHelper.AppendSeparator(folder);
 
 		var targetFolder = ReadTargetFolder(folder);
 		if (string.IsNullOrEmpty(targetFolder))
@@ -1049,7 +1056,7 @@ internal sealed partial class JobSettings
 
 		var error = string.Empty;
 
-		if (!Utilities.DataHelper.aio(jobFolder, out key, out error))
+		if (!Utilities.DataHelper.CheckTableFolder(jobFolder, out key, out error))
 		{
 			SetErrorMessage(error);
 			return result;
@@ -1078,7 +1085,7 @@ internal sealed partial class JobSettings
 	{
 		var targetFolder = string.Empty;
 
-		var iniPath = string.Format(ResourceStrings.GetString(1973695300), Utilities.DataHelper.aip(folder));
+		var iniPath = string.Format(ResourceStrings.GetString(1973695300), Utilities.DataHelper.AppendSeparator(folder));
 		if (!File.Exists(iniPath))
 		{
 			return targetFolder;
@@ -1088,7 +1095,7 @@ internal sealed partial class JobSettings
 
 		if (!string.IsNullOrEmpty(targetFolder))
 		{
-			targetFolder = Utilities.DataHelper.aip(targetFolder);
+			targetFolder = Utilities.DataHelper.AppendSeparator(targetFolder);
 		}
 		return targetFolder;
 	}
@@ -1102,9 +1109,9 @@ internal sealed partial class JobSettings
 	private bool ShowEditor()
 	{
 		var result = false;
-		using (var form = new an())
+		using (var form = new RecordsForm())
 		{
-			form.wg(this);
+			form.SetPresenter(this);
 			if (form.ShowDialog() == DialogResult.OK)
 			{
 				result = true;
@@ -1129,7 +1136,7 @@ internal sealed partial class JobSettings
 			return result;
 		}
 
-		if (GetSourceKind() == ImportMode.定时生成)
+		if (GetSourceKind() == ImportMode.File)
 		{
 			if (string.IsNullOrEmpty(GetTitle()))
 			{
@@ -1187,7 +1194,7 @@ internal sealed partial class JobSettings
 			}
 		}
 
-		if (GetSourceKind() == ImportMode.导入装帧文件)
+		if (GetSourceKind() == ImportMode.Database)
 		{
 			if (string.IsNullOrEmpty(GetSourceFolder()))
 			{
@@ -1234,8 +1241,8 @@ internal sealed partial class JobSettings
 		SetIsDirty(true);
 		SetJobId(Guid.NewGuid());
 		SetJobName(string.Empty);
-		SetSourceKind(ImportMode.定时检查装帧);
-		SetDeliveryMode(FileKind.downse4);
+		SetSourceKind(ImportMode.Table);
+		SetDeliveryMode(FileKind.Excel);
 		SetIsEnabled(true);
 		SetTitle(string.Empty);
 		SetDescription(string.Empty);

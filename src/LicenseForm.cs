@@ -41,10 +41,10 @@ internal sealed class LicenseForm : Form
 	{
 		if(this.Owner.License.GetLicenseType() == LicenseType.Trial)
 		{
-			this.nameLabel.Text = this.Owner.License.GetLicensee();
-			this.expiryLabel.Text = this.Owner.License.GetExpiryDate().ToString(ResourceStrings.GetString(1973701500));
+			this.nameLabel.Text = this.Owner.License.GetLicenseeName();
+			this.expiryLabel.Text = this.Owner.License.GetTrialExpiry().ToString(ResourceStrings.GetString(1973701500));
 
-			if(DateTime.Now.Date > this.Owner.License.GetExpiryDate()) this.expiryLabel.Text += ResourceStrings.GetString(1973701485);
+			if(DateTime.Now.Date > this.Owner.License.GetTrialExpiry()) this.expiryLabel.Text += ResourceStrings.GetString(1973701485);
 
 			this.tabHost.ShowPage(this.trialPage);
 		}
@@ -157,7 +157,7 @@ internal sealed class LicenseForm : Form
 		this.tabHost.ItemSize = new Size(72, 1);
 		this.tabHost.Location = new Point(0, 25);
 		this.tabHost.Name = ResourceStrings.GetString(1973705652);
-		this.tabHost.ShowPage(0);
+		this.tabHost.SetPageIndex(0);
 		this.tabHost.SetTabsVisible(false);
 		this.tabHost.Size = new Size(480, 175);
 		this.tabHost.TabIndex = 3;

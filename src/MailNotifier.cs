@@ -21,6 +21,13 @@ internal sealed class MailNotifier
 
 	#region app\gui\程序服务提供者
 
+	public MailNotifier(AppController context, JobSettings settings)
+	{
+		SetContext(context);
+		SetSettings(settings);
+		InitializeSettings();
+	}
+
 	/// <summary>
 	/// 程序(不是窗体和进度条等)的上一级目录,用于参数的保存
 	/// </summary>
@@ -96,21 +103,21 @@ internal sealed class MailNotifier
 			return true;
 		}
 		var sender = new Mailer.SMTPSender();
-		sender.SetHost(GetContext().anl().app());
-		sender.SetPort(GetContext().anl().apq());
-		sender.SetFromAddress(GetContext().anl().aps());
-		sender.SetFromName(GetContext().anl().mv());
-		sender.SetRequiresAuth(GetContext().anl().apt());
-		sender.SetUserName(GetContext().anl().mw());
-		sender.SetPassword(GetContext().anl().mx());
-		sender.SetSecurityMode(GetContext().anl().apr());
-		sender.SetAcceptAnyCertificate(GetContext().anl().apu());
+		sender.SetHost(GetContext().GetSettings().GetTextQualifier());
+		sender.SetPort(GetContext().GetSettings().GetMaxRows());
+		sender.SetFromAddress(GetContext().GetSettings().GetDateFormat());
+		sender.SetFromName(GetContext().GetSettings().GetLastPath());
+		sender.SetRequiresAuth(GetContext().GetSettings().GetAutoDetect());
+		sender.SetUserName(GetContext().GetSettings().GetServerName());
+		sender.SetPassword(GetContext().GetSettings().GetQuery());
+		sender.SetSecurityMode(GetContext().GetSettings().GetFormat());
+		sender.SetAcceptAnyCertificate(GetContext().GetSettings().GetVerified());
 		sender.SetToAddresses(GetSettings().GetRecipient());
 		sender.SetSubject(BuildSubject());
 		sender.SetBody(BuildBody());
 		if (!sender.Send2())
 		{
-			GetContext().anm().fe(string.Format(ResourceStrings.GetString(1973693855), sender.GetStatusMessage()), LogLevel.应用程序_重要);
+			GetContext().GetLog().WriteEntry(string.Format(ResourceStrings.GetString(1973693855), sender.GetStatusMessage()), LogLevel.Error);
 		}
 		return true;
 	}
@@ -123,7 +130,7 @@ internal sealed class MailNotifier
 		var result = false;
 		using (var form = new MainForm2())
 		{
-			form.xv(this);
+			form.SetNotifier(this);
 			if (form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
 				result = true;

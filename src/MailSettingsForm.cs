@@ -303,8 +303,8 @@ internal sealed class MailSettingsForm : Form
         tabHost.ItemSize = new Size(46, 1);
         tabHost.Location = new Point(0, 0);
         tabHost.Name = ResourceStrings.GetString(1973705652);
-        tabHost.TabPadding = 0;
-        tabHost.ShowTabs = false;
+        tabHost.SetTabHeight(0);
+        tabHost.SetTabsVisible(false);
         tabHost.Size = new Size(416, 379);
         tabHost.TabIndex = 0;
         // tabSettings
@@ -370,7 +370,7 @@ internal sealed class MailSettingsForm : Form
         lblTestInfo.Text = ResourceStrings.GetString(1973708403);
         // lblTestBanner
         lblTestBanner.BackColor = Color.Transparent;
-        lblTestBanner.LineColor = Color.SteelBlue;
+        lblTestBanner.SetLineColor(Color.SteelBlue);
         lblTestBanner.ForeColor = Color.SteelBlue;
         lblTestBanner.Location = new Point(52, 274);
         lblTestBanner.Margin = new Padding(3, 0, 3, 0);
@@ -379,7 +379,7 @@ internal sealed class MailSettingsForm : Form
         lblTestBanner.TabIndex = 26;
         lblTestBanner.TabStop = false;
         lblTestBanner.Text = ResourceStrings.GetString(1973708561);
-        lblTestBanner.DrawLine = false;
+        lblTestBanner.SetLineVisible(false);
         // lblSending
         lblSending.AutoSize = true;
         lblSending.ForeColor = Color.Blue;
@@ -391,7 +391,7 @@ internal sealed class MailSettingsForm : Form
         lblSending.Visible = false;
         // lblServerBanner
         lblServerBanner.BackColor = Color.Transparent;
-        lblServerBanner.LineColor = Color.SteelBlue;
+        lblServerBanner.SetLineColor(Color.SteelBlue);
         lblServerBanner.ForeColor = Color.SteelBlue;
         lblServerBanner.Location = new Point(52, 82);
         lblServerBanner.Margin = new Padding(3, 0, 3, 0);
@@ -400,7 +400,7 @@ internal sealed class MailSettingsForm : Form
         lblServerBanner.TabIndex = 23;
         lblServerBanner.TabStop = false;
         lblServerBanner.Text = ResourceStrings.GetString(1973708776);
-        lblServerBanner.DrawLine = false;
+        lblServerBanner.SetLineVisible(false);
         // lblIntro
         lblIntro.Location = new Point(52, 32);
         lblIntro.Name = ResourceStrings.GetString(1973708696);
@@ -517,7 +517,7 @@ internal sealed class MailSettingsForm : Form
         picIcon.TabStop = false;
         // lblHeader
         lblHeader.BackColor = Color.Transparent;
-        lblHeader.LineColor = Color.SteelBlue;
+        lblHeader.SetLineColor(Color.SteelBlue);
         lblHeader.ForeColor = Color.SteelBlue;
         lblHeader.Location = new Point(8, 8);
         lblHeader.Margin = new Padding(3, 0, 3, 0);
@@ -526,7 +526,7 @@ internal sealed class MailSettingsForm : Form
         lblHeader.TabIndex = 5;
         lblHeader.TabStop = false;
         lblHeader.Text = ResourceStrings.GetString(1973689125);
-        lblHeader.DrawLine = false;
+        lblHeader.SetLineVisible(false);
         // MailSettingsForm
         this.AutoScaleDimensions = new SizeF(6f, 13f);
         this.AutoScaleMode = AutoScaleMode.Font;

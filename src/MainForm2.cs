@@ -54,10 +54,10 @@ internal sealed class MainForm2 : Form
         FillHeader();
 
         // preencher relatório do envio
-        reportBox.Text = GetNotifier().GetSettings().asq().ToString();
+        reportBox.Text = GetNotifier().GetSettings().GetLog().ToString();
 
         // verificar estado da configuração
-        closeTimer.Enabled = GetNotifier().GetContext().anu();
+        closeTimer.Enabled = GetNotifier().GetContext().IsUnattended();
     }
 
     /// <summary>
@@ -65,15 +65,15 @@ internal sealed class MainForm2 : Form
     /// </summary>
     private void FillHeader()
     {
-        counterLabel.Text = string.Format(ResourceStrings.GetString(1973693240), GetNotifier().GetSettings().ask());
+        counterLabel.Text = string.Format(ResourceStrings.GetString(1973693240), GetNotifier().GetSettings().GetJobName());
 
-        if (GetNotifier().GetSettings().zu())
+        if (GetNotifier().GetSettings().GetIsSuccess())
         {
             // indicar aviso
             statusPicture.Image = images.Images["warning_circle"];
             informationLabel.ForeColor = System.Drawing.Color.FromArgb(206, 83, 0);
             informationLabel.Text = ResourceStrings.GetString(1973693394);
-            if (GetNotifier().GetSettings().atc())
+            if (GetNotifier().GetSettings().GetUseArchive())
                 informationLabel.Text += ResourceStrings.GetString(1973693527);
             informationLabel.Text += ResourceStrings.GetString(1973693444);
             return;
@@ -83,7 +83,7 @@ internal sealed class MainForm2 : Form
         statusPicture.Image = images.Images["done_circle"];
         informationLabel.ForeColor = System.Drawing.Color.Green;
         informationLabel.Text = ResourceStrings.GetString(1973693500);
-        if (GetNotifier().GetSettings().atc())
+        if (GetNotifier().GetSettings().GetUseArchive())
             informationLabel.Text += ResourceStrings.GetString(1973693527);
         informationLabel.Text += ResourceStrings.GetString(1973705312);
     }

@@ -10,6 +10,13 @@ internal sealed partial class MainForm3 : Form
     private EntryPresenter entryPresenter;
     private AppController session;
 
+    public MainForm3()
+    {
+        InitializeComponent();
+        toolStrip.Renderer = new ToolStripProfessionalRenderer(new GrayColorTable());
+        tsResults.Renderer = new ToolStripProfessionalRenderer(new GrayColorTable());
+    }
+
     public AppController GetSession()
     {
         return session;
@@ -30,7 +37,7 @@ internal sealed partial class MainForm3 : Form
         {
             return result;
         }
-        if (!GetSession().EnsurePath(GetSession().GetWorkPath()))
+        if (!GetSession().EnsurePath(GetSession().GetJobsFolder()))
         {
             return result;
         }
@@ -96,7 +103,7 @@ internal sealed partial class MainForm3 : Form
 
     private void DeleteTempFiles()
     {
-        foreach (string file in GetSession().GetTempFiles())
+        foreach (string file in GetSession().GetTemporaryFiles())
         {
             try
             {
@@ -453,5 +460,45 @@ internal sealed partial class MainForm3 : Form
         private SpreadsheetImporter importer;
         private WorkKind kind;
         private ReportInfo report;
+
+        public WorkState(WorkKind kind)
+        {
+            this.kind = kind;
+        }
+
+        public WorkKind GetKind()
+        {
+            return kind;
+        }
+
+        public LoadStep GetLoadStep()
+        {
+            return loadStep;
+        }
+
+        public void SetLoadStep(LoadStep value)
+        {
+            loadStep = value;
+        }
+
+        public SpreadsheetImporter GetImporter()
+        {
+            return importer;
+        }
+
+        public void SetImporter(SpreadsheetImporter value)
+        {
+            importer = value;
+        }
+
+        public ReportInfo GetReport()
+        {
+            return report;
+        }
+
+        public void SetReport(ReportInfo value)
+        {
+            report = value;
+        }
     }
 }

@@ -169,7 +169,7 @@ internal sealed class RecordEditor
         return RetValue;
     }
 
-    private void ResetData()
+    public void ResetData()
     {
         IsNew = true;
         Id = Guid.NewGuid();

@@ -29,6 +29,10 @@ internal sealed class SettingsForm : Form
     private TextBox remarkTextBox;
 
     // Methods
+    public SettingsForm() {
+        this.InitializeComponent();
+    }
+
     public RecordEditor GetSettings() {
         return this.editor;
     }
@@ -42,19 +46,19 @@ internal sealed class SettingsForm : Form
     }
 
     private void LoadFields() {
-        this.keyTextBox.Text = this.GetSettings().Key();
-        this.captionTextBox.Text = this.GetSettings().Label();
-        this.categoryTextBox.Text = this.GetSettings().Category();
-        this.remarkTextBox.Text = this.GetSettings().Remark();
-        this.categoryLabel.Enabled = this.GetSettings().IsLocked();
-        this.categoryTextBox.Enabled = this.GetSettings().IsLocked();
+        this.keyTextBox.Text = this.GetSettings().Key;
+        this.captionTextBox.Text = this.GetSettings().Label;
+        this.categoryTextBox.Text = this.GetSettings().Category;
+        this.remarkTextBox.Text = this.GetSettings().Remark;
+        this.categoryLabel.Enabled = this.GetSettings().IsLocked;
+        this.categoryTextBox.Enabled = this.GetSettings().IsLocked;
     }
 
     private bool StoreFields() {
-        this.GetSettings().Key(this.keyTextBox.Text);
-        this.GetSettings().Label(this.captionTextBox.Text);
-        this.GetSettings().Category(this.categoryTextBox.Text);
-        this.GetSettings().Remark(this.remarkTextBox.Text);
+        this.GetSettings().Key = this.keyTextBox.Text;
+        this.GetSettings().Label = this.captionTextBox.Text;
+        this.GetSettings().Category = this.categoryTextBox.Text;
+        this.GetSettings().Remark = this.remarkTextBox.Text;
         return true;
     }
 
@@ -70,7 +74,7 @@ internal sealed class SettingsForm : Form
                 DialogResult = DialogResult.OK;
             } else {
                 this.Cursor = Cursors.Default;
-                this.GetSettings().Log().ShowError(string.Format(ResourceStrings.GetString(1973703741), this.GetSettings().ErrorText()));
+                this.GetSettings().Log.ShowError(string.Format(ResourceStrings.GetString(1973703741), this.GetSettings().ErrorText));
             }
         }
     }

@@ -52,7 +52,7 @@ internal sealed partial class SpreadsheetImporter
         bool result = false;
         if (this.GetHost().GetLicenseMode() == 1)
         {
-            this.GetHost().GetLogger().Write(ResourceStrings.GetString(1973692090), LogLevel.Error);
+            this.GetHost().GetLog().WriteEntry(ResourceStrings.GetString(1973692090), LogLevel.Error);
             return result;
         }
         foreach (DataRow current in (this.GetSettings().GetBindings().DataSource as DataTable).Rows)
@@ -75,7 +75,7 @@ internal sealed partial class SpreadsheetImporter
 
         if (!job.LoadState(jobId))
         {
-            this.GetHost().GetLogger().Write(string.Format(ResourceStrings.GetString(1973692327), (object)jobId.ToString(), (object)job.GetErrorMessage()), LogLevel.Error);
+            this.GetHost().GetLog().WriteEntry(string.Format(ResourceStrings.GetString(1973692327), (object)jobId.ToString(), (object)job.GetErrorMessage()), LogLevel.Error);
             return result;
         }
 
@@ -103,7 +103,7 @@ internal sealed partial class SpreadsheetImporter
             string error = string.Empty;
             if (!TrialLimiter.IncrementCounter(this.GetHost().GetInstallationId(), Utilities.DataHelper.AppendSeparator(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + ResourceStrings.GetString(1973737786), 100, out error))
             {
-                this.GetHost().GetLogger().Write(string.Format(ResourceStrings.GetString(1973692327), (object)jobId.ToString(), (object)error), LogLevel.Error);
+                this.GetHost().GetLog().WriteEntry(string.Format(ResourceStrings.GetString(1973692327), (object)jobId.ToString(), (object)error), LogLevel.Error);
                 return result;
             }
         }
@@ -160,7 +160,7 @@ internal sealed partial class SpreadsheetImporter
             }
             catch (Exception ex)
             {
-                this.GetHost().GetLogger().Write(string.Format(ResourceStrings.GetString(1973737898), (object)job.GetTitle(), (object)ex.Message), LogLevel.Error);
+                this.GetHost().GetLog().WriteEntry(string.Format(ResourceStrings.GetString(1973737898), (object)job.GetTitle(), (object)ex.Message), LogLevel.Error);
                 return result;
             }
         }
@@ -172,7 +172,7 @@ internal sealed partial class SpreadsheetImporter
             }
             catch (Exception ex)
             {
-                this.GetHost().GetLogger().Write(string.Format(ResourceStrings.GetString(1973737898), (object)job.GetTitle(), (object)ex.Message), LogLevel.Error);
+                this.GetHost().GetLog().WriteEntry(string.Format(ResourceStrings.GetString(1973737898), (object)job.GetTitle(), (object)ex.Message), LogLevel.Error);
                 return result;
             }
         }
@@ -220,7 +220,7 @@ internal sealed partial class SpreadsheetImporter
             }
             catch (Exception ex)
             {
-                this.GetHost().GetLogger().Write(string.Format(ResourceStrings.GetString(1973738035), (object)job.GetTitle(), (object)row.ToString(), (object)ex.Message), LogLevel.Error);
+                this.GetHost().GetLog().WriteEntry(string.Format(ResourceStrings.GetString(1973738035), (object)job.GetTitle(), (object)row.ToString(), (object)ex.Message), LogLevel.Error);
                 workbook = (FlexCel.XlsAdapter.XlsFile)null;
                 return result;
             }
@@ -268,7 +268,7 @@ internal sealed partial class SpreadsheetImporter
 
         if (!builder.RunBuild())
         {
-            this.GetHost().GetLogger().Write(string.Format(ResourceStrings.GetString(1973738156), (object)builder.GetErrorMessage()), LogLevel.Error);
+            this.GetHost().GetLog().WriteEntry(string.Format(ResourceStrings.GetString(1973738156), (object)builder.GetErrorMessage()), LogLevel.Error);
             return result;
         }
 

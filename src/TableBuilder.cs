@@ -130,7 +130,7 @@ internal sealed class TableBuilder
 		cedentTable.Top();
 		while (true)
 		{
-			if (GetSession().IsCancelRequested())
+			if (GetSession().IsAborted())
 			{
 				SetErrorMessage("Process cancelled by the user");
 				return result;

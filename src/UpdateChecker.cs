@@ -14,7 +14,7 @@ internal sealed class UpdateChecker
 	public UpdateChecker(AppController store)
 	{
 		this.Store = store;
-		this.settingsPath = this.Store.GetSettingsFolder() + ResourceStrings.GetString(1973689914);
+		this.settingsPath = this.Store.GetDataPath() + ResourceStrings.GetString(1973689914);
 	}
 
 	public AppController Store { get { return this.store; } set { this.store = value; } }
@@ -43,7 +43,7 @@ internal sealed class UpdateChecker
 		{
 			WebClient client = new System.Net.WebClient();
 			RequestCachePolicy policy = new RequestCachePolicy(RequestCacheLevel.Reload);
-			client.CachePolicy = policy; client.DownloadFile(ResourceStrings.GetString(1973689894), tempFile);
+			client.CachePolicy = policy; client.DownloadFile(this.Store.GetUpdateAddress(), tempFile);
 			code = new IniFile(tempFile).ReadString(ResourceStrings.GetString(1973690099), ResourceStrings.GetString(1973690092), string.Empty);
 			this.CheckCode = code; available = this.IsNewerVersion(code);
 		}

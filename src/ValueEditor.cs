@@ -5,6 +5,11 @@ internal sealed class ValueEditor
     private AppController       context;
     private string              value;
 
+    public ValueEditor(AppController context)
+    {
+        this.SetContext(context);
+    }
+
     public AppController GetContext() => this.context;
 
     public void SetContext(AppController context)

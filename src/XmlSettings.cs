@@ -36,6 +36,11 @@ sealed class XmlSettings
         Load();
     }
 
+    public XmlSettings(string fileName, bool ignoreCase)
+        : this(fileName, null, ignoreCase, true)
+    {
+    }
+
     #endregion
 
     #region "Public Functions"

@@ -150,7 +150,7 @@ namespace Mailer {
                     });
                     for (int mailTargetNumber = 0; mailTargetNumber < _MailToArray.Length; mailTargetNumber++) {
                         string eMailTo = _MailToArray[mailTargetNumber];
-                        message.To.Add(new MailboxAddress(eMailTo));
+                        message.To.Add(MailboxAddress.Parse(eMailTo));
                     }
                     message.Subject = GetSubject();
                     messageBodyBuilder = new BodyBuilder();

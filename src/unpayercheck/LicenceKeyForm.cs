@@ -14,7 +14,7 @@ namespace unpayercheck
     {
         #region fields
 
-        private aj licenceInfo;
+        private AppController licenceInfo;
         private bool isTrialExpired;
         private int failedAttempts;
         private bool isEvaluationKeyExpired;
@@ -79,7 +79,7 @@ namespace unpayercheck
 
         #region constructors
 
-        public LicenceKeyForm(aj licenceKeyInformation, bool IsTrialExpired, bool IsEvaluationKeyExpired)
+        public LicenceKeyForm(AppController licenceKeyInformation, bool IsTrialExpired, bool IsEvaluationKeyExpired)
         {
             licenceInfo = licenceKeyInformation;
             isTrialExpired = IsTrialExpired;
@@ -96,72 +96,72 @@ namespace unpayercheck
             LicenceKeyForm licenceKeyForm = this;
             licenceKeyForm.okButton.Visible = !isTrialExpired;
             switchPageButton.Visible = !isTrialExpired;
-            if (licenceInfo.rt())
+            if (licenceInfo.IsLicensed())
             {
                 switchPageButton.Visible = false;
             }
-            codeTextBox.Visible = licenceInfo.rq();
-            codeLabel.Visible = licenceInfo.rq();
-            pasteCodeLink.Visible = licenceInfo.rq();
+            codeTextBox.Visible = licenceInfo.IsActivationCodeRequired();
+            codeLabel.Visible = licenceInfo.IsActivationCodeRequired();
+            pasteCodeLink.Visible = licenceInfo.IsActivationCodeRequired();
             if (isTrialExpired)
             {
-                if (licenceInfo.rr())
+                if (licenceInfo.IsOnlineActivation())
                 {
                     if (isEvaluationKeyExpired)
                     {
-                        pages.afr(expiredPage);
+                        pages.ShowPage(expiredPage);
                     }
                     else
                     {
-                        pages.afr(onlinePage);
+                        pages.ShowPage(onlinePage);
                         userIdTextBox.Select();
                     }
                 }
                 else
                 {
-                    pages.afr(keyEntryPage);
+                    pages.ShowPage(keyEntryPage);
                     licenseeTextBox.Select();
                 }
             }
             else
             {
-                pages.afr(infoPage);
+                pages.ShowPage(infoPage);
             }
             failedAttempts = 0;
-            titleLabel.Text = licenceInfo.arr();
-            idValueLabel.Text = licenceInfo.ars();
-            daysLeftLabel.Text = string.Format(ResourceStrings.GetString(1973699360), licenceInfo.arl().ToString());
-            websiteLink.Text = licenceInfo.aru();
-            emailLink.Text = licenceInfo.art();
-            onlineStatusLabel.Text = licenceInfo.rs() ? ResourceStrings.GetString(1973699824) : ResourceStrings.GetString(1973699465);
-            manualEntryButton.Visible = !licenceInfo.rs();
-            manualEntryHintLabel.Visible = !licenceInfo.rs();
+            titleLabel.Text = licenceInfo.GetAppTitle();
+            idValueLabel.Text = licenceInfo.GetInstallationId();
+            daysLeftLabel.Text = string.Format(ResourceStrings.GetString(1973699360), licenceInfo.GetTrialDaysLeft().ToString());
+            websiteLink.Text = licenceInfo.GetWebsite();
+            emailLink.Text = licenceInfo.GetSupportEmail();
+            onlineStatusLabel.Text = licenceInfo.IsOnlineOnly() ? ResourceStrings.GetString(1973699824) : ResourceStrings.GetString(1973699465);
+            manualEntryButton.Visible = !licenceInfo.IsOnlineOnly();
+            manualEntryHintLabel.Visible = !licenceInfo.IsOnlineOnly();
             UpdateSwitchPageButtonText();
         }
         private void TogglePage()
         {
             LicenceKeyForm licenceKeyForm = this;
-            if (licenceKeyForm.pages.aut() == infoPage)
+            if (licenceKeyForm.pages.GetCurrentPage() == infoPage)
             {
-                if (licenceInfo.rr())
+                if (licenceInfo.IsOnlineActivation())
                 {
-                    pages.afr(onlinePage);
+                    pages.ShowPage(onlinePage);
                 }
                 else
                 {
-                    pages.afr(keyEntryPage);
+                    pages.ShowPage(keyEntryPage);
                 }
             }
             else
             {
-                pages.afr(infoPage);
+                pages.ShowPage(infoPage);
             }
             UpdateSwitchPageButtonText();
         }
         private void UpdateSwitchPageButtonText()
         {
             LicenceKeyForm licenceKeyForm = this;
-            licenceKeyForm.switchPageButton.Text = (licenceKeyForm.pages.aut() == infoPage ? ResourceStrings.GetString(1973699956) : ResourceStrings.GetString(1973699927));
+            licenceKeyForm.switchPageButton.Text = (licenceKeyForm.pages.GetCurrentPage() == infoPage ? ResourceStrings.GetString(1973699956) : ResourceStrings.GetString(1973699927));
         }
         #endregion methods
         #region handlers
@@ -190,7 +190,7 @@ namespace unpayercheck
             string keyPart4 = keyPart4TextBox.Text;
             string code = codeTextBox.Text;
 
-            int num = licenceInfo.re(licensee, keyPart1, keyPart2, keyPart3, keyPart4, code);
+            int num = licenceInfo.ActivateLicense(licensee, keyPart1, keyPart2, keyPart3, keyPart4, code);
 
             if (num == 0)
             {
@@ -338,7 +338,7 @@ namespace unpayercheck
         private void ShowKeyEntryPage()
         {
             LicenceKeyForm licenceKeyForm = this;
-            licenceKeyForm.pages.afr(keyEntryPage);
+            licenceKeyForm.pages.ShowPage(keyEntryPage);
         }
         private void downloadButton_Click(object sender, EventArgs e)
         {
@@ -368,11 +368,11 @@ namespace unpayercheck
             }
             string text3 = string.Empty;
             bool flag = false;
-            string arg = string.Format(ResourceStrings.GetString(1973700555), licenceInfo.arr(), licenceInfo.ars());
+            string arg = string.Format(ResourceStrings.GetString(1973700555), licenceInfo.GetAppTitle(), licenceInfo.GetInstallationId());
 
             try
             {
-                text3 = new WebClient().DownloadString(string.Format(ResourceStrings.GetString(1973700603), ScrambleForUrl(text), ScrambleForUrl(text2), HttpUtility.UrlEncode(arg)));
+                text3 = new WebClient().DownloadString(string.Format(licenceInfo.GetKeyDownloadAddress(), ScrambleForUrl(text), ScrambleForUrl(text2), HttpUtility.UrlEncode(arg)));
                 text3 = CryptoHelper.Decrypt(text3);
                 KeyValueList values = new KeyValueList();
                 values.LoadText(text3);
@@ -413,15 +413,15 @@ namespace unpayercheck
                 {
                     text4 = ResourceStrings.GetString(1973713046);
                 }
-                if (!licenceInfo.rs())
+                if (!licenceInfo.IsOnlineOnly())
                 {
                     text4 += ResourceStrings.GetString(1973713473);
                 }
                 MessageBox.Show(text4, ResourceStrings.GetString(1973705197), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            licenceInfo.aqz(text2);
-            licenceInfo.arb(text);
+            licenceInfo.SetOnlinePassword(text2);
+            licenceInfo.SetOnlineUserId(text);
             ActivateKey();
         }
         private string ScrambleForUrl(string value)
@@ -454,8 +454,8 @@ namespace unpayercheck
         {
             LicenceKeyForm licenceKeyForm = this;
             licenceKeyForm.autoActivateTimer.Enabled = false;
-            userIdTextBox.Text = licenceInfo.arx();
-            passwordTextBox.Text = licenceInfo.arw();
+            userIdTextBox.Text = licenceInfo.GetOnlineUserId();
+            passwordTextBox.Text = licenceInfo.GetOnlinePassword();
             DownloadKeyWithWaitCursor();
             if (DialogResult != DialogResult.OK)
             {
@@ -610,8 +610,8 @@ namespace unpayercheck
             pages.Dock = DockStyle.Fill;
             pages.Location = new Point(0, 36);
             pages.Name = ResourceStrings.GetString(1973713569);
-            pages.afr(0);
-            pages.afr(false);
+            pages.SetPageIndex(0);
+            pages.SetTabsVisible(false);
             pages.Size = new Size(292, 294);
             pages.TabIndex = 2;
             // infoPage

@@ -275,4 +275,11 @@ namespace unpayercheck.eu.europa.ec
 			}
 		}
 	}
+
+	[GeneratedCode("System.Xml", "4.8.4084.0")]
+	[Serializable]
+	[XmlType(Namespace = "urn:ec.europa.eu:taxud:vies:services:checkVat:types")]
+	public enum matchCode
+	{
+	}
 }

@@ -1,0 +1,24 @@
+using System;
+using System.Windows.Forms;
+
+internal static class Program
+{
+    [STAThread]
+    private static int Main()
+    {
+        Application.EnableVisualStyles();
+        Application.SetCompatibleTextRenderingDefault(false);
+        AppController session = new AppController();
+        if (session.GetLicenseMode() == 1 && !session.IsUnattended())
+        {
+            using (unpayercheck.LicenceKeyForm keyForm = new unpayercheck.LicenceKeyForm(session, true, false))
+            {
+                keyForm.ShowDialog();
+            }
+        }
+        MainForm3 form = new MainForm3();
+        form.SetSession(session);
+        Application.Run(form);
+        return 0;
+    }
+}
