@@ -60,6 +60,13 @@ internal sealed partial class AppController
         return this.unattended;
     }
 
+    /// <summary>
+    /// A desktop session: Windows tells it by Environment.UserInteractive, which Mono always reports as false; there an X display tells it.
+    /// </summary>
+    public bool IsInteractive() {
+        return Environment.UserInteractive || !string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY"));
+    }
+
     // Folders and files
     public string GetDataPath() {
         return Utilities.DataHelper.AppendSeparator(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), this.GetAppTitle()));

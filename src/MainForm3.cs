@@ -212,7 +212,7 @@ internal sealed partial class MainForm3 : Form
                 {
                     if (!GetSession().IsUnattended() || !job.GetSkipEmpty())
                     {
-                        if (Environment.UserInteractive)
+                        if (GetSession().IsInteractive())
                         {
                             MailNotifier notifier = new MailNotifier(GetSession(), job);
                             notifier.EditNotification();

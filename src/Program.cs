@@ -6,6 +6,11 @@ internal static class Program
     [STAThread]
     private static int Main()
     {
+        if (Environment.GetEnvironmentVariable("MONO_HELP_VIEWER") == null)
+        {
+            // Mono opens Help.ShowHelp files with this program
+            Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", "xdg-open");
+        }
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
         AppController session = new AppController();

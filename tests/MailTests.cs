@@ -1,0 +1,104 @@
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+/// <summary>Mail settings and the mail sent after an import.</summary>
+public class MailTests : Sandbox
+{
+    private static void UseServer(AppController app, int port)
+    {
+        app.GetSettings().SetTextQualifier("127.0.0.1");
+        app.GetSettings().SetMaxRows(port);
+        app.GetSettings().SetDateFormat("checker@example.com");
+        app.GetSettings().SetLastPath("PayerCheck");
+        app.GetSettings().SetFormat(MailSecurity.BSSL_NONE);
+        Assert.True(app.GetSettings().SaveSettings());
+    }
+
+    [Fact]
+    public void ImportMailsTheResultOfEachJobWithProblemsOrMailingAnyway()
+    {
+        using (RegisterServer register = new RegisterServer(this.WriteFile("payers.txt", Payers)))
+        using (FakeSmtp smtp = new FakeSmtp())
+        {
+            this.Setting("REGISTER_URL", register.Url);
+            AppController app = Start();
+            UseServer(app, smtp.Port);
+            JobSettings warn = NewJob(app, "Warn", ImportMode.Table);
+            AddRecord(warn, "Zeta", "25596641", string.Empty);
+            warn.SetDeliveryChannel(DeliveryChannel.邮件);
+            warn.SetRecipient("boss@example.com");
+            Save(warn);
+            JobSettings quiet = NewJob(app, "Quiet", ImportMode.Table);
+            AddRecord(quiet, "Delta", "45274649", string.Empty);
+            quiet.SetDeliveryChannel(DeliveryChannel.邮件);
+            quiet.SetRecipient("quiet@example.com");
+            quiet.SetKeepHistory(false);
+            Save(quiet);
+            JobSettings anyway = NewJob(app, "Anyway", ImportMode.Table);
+            AddRecord(anyway, "Delta", "45274649", string.Empty);
+            anyway.SetDeliveryChannel(DeliveryChannel.邮件);
+            anyway.SetRecipient("anyway@example.com");
+            Save(anyway);
+            JobSettings silent = NewJob(app, "Silent", ImportMode.Table);
+            AddRecord(silent, "Zeta", "25596641", string.Empty);
+            Save(silent);
+
+            Import(app);
+
+            Assert.False(app.GetLog().GetHasWarning(), app.GetLog().GetBuffer().ToString());
+            Assert.Equal(new[] { "anyway@example.com", "boss@example.com" }, smtp.Recipients.OrderBy(r => r));
+            MimeKit.MimeMessage mail = smtp.Messages.Single(m => m.To.Mailboxes.Single().Address == "boss@example.com");
+            Assert.Equal("checker@example.com", mail.From.Mailboxes.Single().Address);
+            Assert.Equal("PayerCheck", mail.From.Mailboxes.Single().Name);
+            Assert.Equal(S(1973694072), mail.Subject);
+            Assert.Contains(S(1973738612, "25596641", "Zeta"), mail.TextBody);
+            Assert.Contains("\"Warn\"", mail.TextBody);
+            MimeKit.MimeMessage other = smtp.Messages.Single(m => m.To.Mailboxes.Single().Address == "anyway@example.com");
+            Assert.Equal(S(1973693953), other.Subject);
+            Assert.StartsWith(S(1973694194), other.TextBody);
+        }
+    }
+
+    [Fact]
+    public void MailSettingsSurviveARestartWithThePasswordEncrypted()
+    {
+        AppController app = Start();
+        ConnectionSettings settings = app.GetSettings();
+        settings.SetTextQualifier("smtp.example.com");
+        settings.SetMaxRows(587);
+        settings.SetDateFormat("checker@example.com");
+        settings.SetLastPath("Payer Check");
+        settings.SetAutoDetect(true);
+        settings.SetServerName("mailuser");
+        settings.SetQuery("S3cret-Pa55");
+        settings.SetFormat(MailSecurity.BSSL_STARTTLS);
+        settings.SetVerified(true);
+        settings.SetSkipBlankLines(false);
+        Assert.True(settings.SaveSettings());
+
+        ConnectionSettings loaded = new ConnectionSettings(Start());
+        Assert.True(loaded.LoadSettings());
+        Assert.Equal(
+            new object[] { "smtp.example.com", 587, "checker@example.com", "Payer Check", true, "mailuser", "S3cret-Pa55", MailSecurity.BSSL_STARTTLS, true, false },
+            new object[] { loaded.GetTextQualifier(), loaded.GetMaxRows(), loaded.GetDateFormat(), loaded.GetLastPath(), loaded.GetAutoDetect(), loaded.GetServerName(), loaded.GetQuery(), loaded.GetFormat(), loaded.GetVerified(), loaded.GetSkipBlankLines() });
+        Assert.DoesNotContain("S3cret-Pa55", File.ReadAllText(app.GetSettingsPath()));
+    }
+
+    [Fact]
+    public void AFailedSendIsWrittenToTheActivityLog()
+    {
+        AppController app = Start();
+        UseServer(app, FreePort());
+        JobSettings job = NewJob(app, "Warn", ImportMode.Table);
+        job.SetDeliveryChannel(DeliveryChannel.邮件);
+        job.SetRecipient("boss@example.com");
+        job.SetIsSuccess(true);
+
+        Assert.True(new MailNotifier(app, job).SendNotification());
+
+        Assert.True(app.GetLog().GetHasWarning());
+        Assert.StartsWith(S(1973712709) + S(1973693855, string.Empty), app.GetLog().GetBuffer().ToString());
+    }
+}
