@@ -109,7 +109,7 @@ internal sealed partial class AppController
             System.IO.Directory.CreateDirectory(path);
             return true;
         } catch (Exception ex) {
-            this.ShowError(string.Format("The folder \"{0}\" could not be created: {1}", path, ex.Message));
+            this.ShowError(string.Format(ResourceStrings.GetString(1973900002), path, ex.Message));
             return false;
         }
     }
@@ -168,7 +168,18 @@ internal sealed partial class AppController
     }
 
     public void StartUpdate() {
-        System.Diagnostics.Process.Start(this.GetWebsite() + "/download");
+        this.OpenAddress(this.GetWebsite() + "/download");
+    }
+
+    /// <summary>
+    /// Opens a web page with the desktop's program for it; where there is none, says which page to open.
+    /// </summary>
+    public void OpenAddress(string address) {
+        try {
+            System.Diagnostics.Process.Start(address);
+        } catch (System.ComponentModel.Win32Exception ex) {
+            this.ShowError(string.Format(ResourceStrings.GetString(1973900001), address, ex.Message));
+        }
     }
 
     private string ReadSetting(string key, string defaultValue) {
@@ -347,10 +358,10 @@ internal sealed partial class AppController
     }
 
     public string GetSupportEmail() {
-        return "info@payercheck.cz";
+        return ResourceStrings.GetString(1973705240);
     }
 
     public void OpenPurchasePage() {
-        System.Diagnostics.Process.Start(this.GetWebsite() + "/purchase?id=" + this.GetInstallationId());
+        this.OpenAddress(this.GetWebsite() + "/purchase?id=" + this.GetInstallationId());
     }
 }

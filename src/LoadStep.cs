@@ -9,18 +9,18 @@ using System.Xml;
 
 internal sealed class LoadStep
 {
-    private const string StatusConnecting = "Connecting to the register...";
-    private const string StatusChecking = "Checking payers {0}-{1} of {2}...";
-    private const string StatusReadingList = "Reading the list of unreliable payers...";
-    private const string StatusLookup = "Looking up the payer {0}...";
-    private const string StatusDone = "Done.";
-    private const string MessageAborted = "The register query was cancelled.";
-    private const string MessageFailed = "The register query failed ({0}): {1}";
-    private const string MessageNoCode = "No VAT number to look up.";
-    private const string MessageUnexpected = "the answer is not the expected {0}";
-    private const string MessageStatusCode = "the register answered status {0}: {1}";
-    private const string MessageHttp = "HTTP {0} {1}";
-    private const string MessageFault = "SOAP Fault: ";
+    private static readonly string StatusConnecting = ResourceStrings.GetString(1973900010);
+    private static readonly string StatusChecking = ResourceStrings.GetString(1973900011);
+    private static readonly string StatusReadingList = ResourceStrings.GetString(1973900012);
+    private static readonly string StatusLookup = ResourceStrings.GetString(1973900013);
+    private static readonly string StatusDone = ResourceStrings.GetString(1973900014);
+    private static readonly string MessageAborted = ResourceStrings.GetString(1973900015);
+    private static readonly string MessageFailed = ResourceStrings.GetString(1973900016);
+    private static readonly string MessageNoCode = ResourceStrings.GetString(1973900017);
+    private static readonly string MessageUnexpected = ResourceStrings.GetString(1973900018);
+    private static readonly string MessageStatusCode = ResourceStrings.GetString(1973900019);
+    private static readonly string MessageHttp = ResourceStrings.GetString(1973900020);
+    private static readonly string MessageFault = ResourceStrings.GetString(1973900021);
 
     private const string Namespace = "http://adis.mfcr.cz/rozhraniCRPDPH/";
     private const string SoapNamespace = "http://schemas.xmlsoap.org/soap/envelope/";

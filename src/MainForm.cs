@@ -25,7 +25,7 @@ internal sealed class MainForm : Form
     }
 
     private void infoLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-        Process.Start(this.controller.GetWebsite());
+        this.controller.OpenAddress(this.controller.GetWebsite());
     }
 
     [DebuggerNonUserCode]
@@ -65,7 +65,7 @@ internal sealed class MainForm : Form
         this.infoLinkLabel.Size = new System.Drawing.Size(336, 16);
         this.infoLinkLabel.TabIndex = 1;
         this.infoLinkLabel.TabStop = true;
-        this.infoLinkLabel.Text = "www.payercheck.cz";
+        this.infoLinkLabel.Text = ResourceStrings.GetString(1973900004);
         this.infoLinkLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
         this.infoLinkLabel.Visible = false;
         this.infoLinkLabel.LinkClicked += new LinkLabelLinkClickedEventHandler(this.infoLinkLabel_LinkClicked);

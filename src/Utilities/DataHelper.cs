@@ -95,7 +95,7 @@ namespace Utilities
             error = string.Empty;
             if (!Directory.Exists(folder) || Directory.GetFiles(folder, "*.dat").Length == 0)
             {
-                error = string.Format("The folder \"{0}\" holds no tables of the accounting program.", folder);
+                error = string.Format(ResourceStrings.GetString(1973900003), folder);
                 return false;
             }
             key = new DirectoryInfo(folder).Name;
