@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
+using ClosedXML.Excel;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -35,6 +37,20 @@ public class RegisterTests : Sandbox
                 }, rows);
                 Assert.Equal(S(1973735559, DateTime.Now.ToString("dd.MM.yyyy")), Get<Label>(form, "LBLNM").Text);
                 Assert.Equal(S(1973735778, 2), Get<Label>(form, "LBLIM").Text);
+
+                // Export: the grid into a copy of the shipped template, as TForm.CellsExportExcel does
+                string copy = this.WriteFile("export.xlsx", string.Empty);
+                File.Copy(Path.Combine(OutputFolder, "Resources", S(1973736479)), copy, true);
+                DataGridViewExporter exporter = new DataGridViewExporter();
+                Assert.True(exporter.ExportToExcel(grid, copy, 1, 1, 1, true, S(1973736463), S(1973736454)), exporter.GetErrorMessage());
+                using (XLWorkbook book = new XLWorkbook(copy))
+                {
+                    IXLWorksheet sheet = book.Worksheet(1);
+                    Assert.Equal(S(1973736454), sheet.Name);
+                    Assert.Equal(new[] { S(1973735459), S(1973735526), S(1973735502), S(1973735655) }, Enumerable.Range(1, 4).Select(col => sheet.Cell(1, col).GetString()));
+                    Assert.Equal(new[] { "27082440", "Beta Unreliable a.s." }, new[] { sheet.Cell(2, 1).GetString(), sheet.Cell(2, 2).GetString() });
+                    Assert.Equal("25596641", sheet.Cell(3, 1).GetString());
+                }
             }
         }
     }

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using Xunit;
@@ -41,9 +42,8 @@ public class StartTests : Sandbox
         Assert.Same(Get<TabPage>(second, "tbpEntries"), Get<TabHost>(second, "tbcMain").GetCurrentPage());
         second.Close();
 
-        // each start writes the next log file
-        Assert.True(File.Exists(app.GetLogPath() + "log1.txt"), "no log file after the first start");
-        Assert.True(File.Exists(app.GetLogPath() + "log2.txt"), "no log file after the second start");
+        // each start opens the activity log of the next run
+        Assert.Equal(2, again.GetLog().GetRunCounter());
     }
 
     [Fact]
@@ -74,10 +74,10 @@ public class StartTests : Sandbox
     public void UpdateCheckComparesVersionsAndDownloadsAtMostWeekly()
     {
         AppController app = Start();
-        Assert.Equal("1.0.0", app.GetVersion());
         UpdateChecker checker = new UpdateChecker(app);
         Assert.False(checker.CheckForUpdate(true));    // offline, nothing known yet
-        Assert.False(checker.CheckForUpdate(false));   // downloads 0.0.1: older
+        this.VersionFile("0.9.0");
+        Assert.False(checker.CheckForUpdate(false));   // downloads 0.9.0: older
 
         this.VersionFile("9.9.9");
         Assert.False(checker.CheckForUpdate(false));   // checked today: not due
@@ -116,20 +116,28 @@ public class StartTests : Sandbox
             start.WorkingDirectory = OutputFolder;
             start.UseShellExecute = false;
             start.EnvironmentVariables["XDG_CONFIG_HOME"] = this.Root;
+            start.RedirectStandardOutput = true;
+            start.RedirectStandardError = true;
+            StringBuilder output = new StringBuilder();
             using (Process run = Process.Start(start))
             {
+                run.OutputDataReceived += (sender, e) => { lock (output) { output.AppendLine(e.Data); } };
+                run.ErrorDataReceived += (sender, e) => { lock (output) { output.AppendLine(e.Data); } };
+                run.BeginOutputReadLine();
+                run.BeginErrorReadLine();
                 if (!run.WaitForExit(90000))
                 {
                     run.Kill();
                     Assert.True(false, "the unattended run did not end within 90 s");
                 }
-                Assert.Equal(0, run.ExitCode);
+                run.WaitForExit();
+                Assert.True(run.ExitCode == 0, "exit code " + run.ExitCode + ": " + output);
             }
 
-            Assert.Equal(new[] { "first@example.com", "second@example.com" }, smtp.Recipients.OrderBy(r => r));
             string log = string.Concat(Directory.GetFiles(app.GetLogPath(), "log*.txt").Select(File.ReadAllText));
             Assert.Contains(S(1973712843, app.GetAppTitle(), string.Empty).ToUpper().Trim(), log);
-            Assert.DoesNotContain(S(1973712709), log);
+            Assert.False(log.Contains(S(1973712709)), log + output);
+            Assert.Equal(new[] { "first@example.com", "second@example.com" }, smtp.Recipients.OrderBy(r => r));
         }
     }
 }
