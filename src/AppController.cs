@@ -147,10 +147,6 @@ internal sealed partial class AppController
         this.updateAvailable = value;
     }
 
-    public ToolbarMode GetToolbar() {
-        return this.toolbar;
-    }
-
     public void SetToolbar(ToolbarMode value) {
         this.toolbar = value;
     }

@@ -8,8 +8,6 @@ internal sealed class TabHost : TabControl
 {
     private bool tabsVisible = true;
 
-    public bool GetTabsVisible() => this.tabsVisible;
-
     public void SetTabsVisible(bool value)
     {
         this.tabsVisible = value;
