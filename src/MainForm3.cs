@@ -50,6 +50,10 @@ internal sealed partial class MainForm3 : Form
         {
             GetSession().GetLog().WriteEntry(string.Format(ResourceStrings.GetString(1973712843), GetSession().GetAppTitle(), DateTime.Now.ToString()).ToUpper(), LogLevel.Info);
         }
+        else
+        {
+            GetSession().GetLog().WriteEntry(string.Format(ResourceStrings.GetString(1973900005), GetSession().GetAppTitle(), GetSession().GetVersion(), DateTime.Now.ToString()), LogLevel.Info);
+        }
         GetSession().SetSettings(new ConnectionSettings(GetSession()));
         if (!GetSession().GetSettings().LoadSettings())
         {
@@ -171,6 +175,11 @@ internal sealed partial class MainForm3 : Form
 
     private void LoadStep_StatusChanged(object sender, EventArgs e)
     {
+        if (InvokeRequired)
+        {
+            BeginInvoke(new EventHandler(LoadStep_StatusChanged), sender, e);
+            return;
+        }
         lblProcessingStep.Text = workState.GetLoadStep().GetStatusText();
     }
 

@@ -615,6 +615,7 @@ internal static class ResourceStrings
 		{ 1973900002, "The folder \"{0}\" could not be created: {1}" },
 		{ 1973900003, "The folder \"{0}\" holds no tables of the accounting program." },
 		{ 1973900004, "www.payercheck.cz" },
+		{ 1973900005, "{0} {1} started on {2}" },
 		{ 1973900010, "Connecting to the register..." },
 		{ 1973900011, "Checking payers {0}-{1} of {2}..." },
 		{ 1973900012, "Reading the list of unreliable payers..." },

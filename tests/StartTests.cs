@@ -42,8 +42,9 @@ public class StartTests : Sandbox
         Assert.Same(Get<TabPage>(second, "tbpEntries"), Get<TabHost>(second, "tbcMain").GetCurrentPage());
         second.Close();
 
-        // each start opens the activity log of the next run
-        Assert.Equal(2, again.GetLog().GetRunCounter());
+        // each start writes the next log file
+        Assert.True(File.Exists(app.GetLogPath() + "log1.txt"), "no log file after the first start");
+        Assert.True(File.Exists(app.GetLogPath() + "log2.txt"), "no log file after the second start");
     }
 
     [Fact]
