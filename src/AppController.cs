@@ -206,7 +206,6 @@ internal sealed partial class AppController
     }
 
     public void ShowStatus(string text, bool showLink) {
-        this.statusText = text;
         if (this.IsUnattended()) {
             return;
         }

@@ -6,16 +6,6 @@ using Xunit;
 /// <summary>Mail settings and the mail sent after an import.</summary>
 public class MailTests : Sandbox
 {
-    private static void UseServer(AppController app, int port)
-    {
-        app.GetSettings().SetTextQualifier("127.0.0.1");
-        app.GetSettings().SetMaxRows(port);
-        app.GetSettings().SetDateFormat("checker@example.com");
-        app.GetSettings().SetLastPath("PayerCheck");
-        app.GetSettings().SetFormat(MailSecurity.BSSL_NONE);
-        Assert.True(app.GetSettings().SaveSettings());
-    }
-
     [Fact]
     public void ImportMailsTheResultOfEachJobWithProblemsOrMailingAnyway()
     {

@@ -98,12 +98,7 @@ public class StartTests : Sandbox
         {
             this.Setting("REGISTER_URL", register.Url);
             AppController app = Start();
-            app.GetSettings().SetTextQualifier("127.0.0.1");
-            app.GetSettings().SetMaxRows(smtp.Port);
-            app.GetSettings().SetDateFormat("checker@example.com");
-            app.GetSettings().SetLastPath("PayerCheck");
-            app.GetSettings().SetFormat(MailSecurity.BSSL_NONE);
-            Assert.True(app.GetSettings().SaveSettings());
+            UseServer(app, smtp.Port);
             foreach (string[] job in new[] { new[] { "First", "25596641", "first@example.com" }, new[] { "Second", "27082440", "second@example.com" } })
             {
                 JobSettings settings = NewJob(app, job[0], ImportMode.Table);

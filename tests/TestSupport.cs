@@ -107,6 +107,17 @@ public abstract class Sandbox : IDisposable
         return app;
     }
 
+    /// <summary>The mail settings pointed at a local SMTP server, as the Settings dialog saves them.</summary>
+    internal static void UseServer(AppController app, int port)
+    {
+        app.GetSettings().SetTextQualifier("127.0.0.1");
+        app.GetSettings().SetMaxRows(port);
+        app.GetSettings().SetDateFormat("checker@example.com");
+        app.GetSettings().SetLastPath("PayerCheck");
+        app.GetSettings().SetFormat(MailSecurity.BSSL_NONE);
+        Assert.True(app.GetSettings().SaveSettings());
+    }
+
     internal static JobSettings NewJob(AppController app, string name, ImportMode kind)
     {
         JobSettings job = new JobSettings(app);
