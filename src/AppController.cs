@@ -222,13 +222,16 @@ internal sealed partial class AppController
     private void LoadLicense() {
         XmlSettings settings = new XmlSettings(this.GetSettingsPath(), true);
         this.installationId = settings.ReadString(SettingsSection, "INSTALLATION_ID", string.Empty);
-        this.trialStart = XmlConvert.ToDateTime(settings.ReadString(SettingsSection, "TRIAL_START", XmlConvert.ToString(DateTime.Now.Date, "yyyy-MM-dd")), "yyyy-MM-dd");
+        string trialStartText = settings.ReadString(SettingsSection, "TRIAL_START", string.Empty);
+        this.trialStart = trialStartText.Length == 0 ? DateTime.Now.Date : XmlConvert.ToDateTime(trialStartText, "yyyy-MM-dd");
         this.licenseType = (LicenseType)settings.ReadInt(SettingsSection, "LICENSE_TYPE", (int)LicenseType.Trial);
         this.licenseeName = settings.ReadString(SettingsSection, "LICENSEE", string.Empty);
         this.licenseKey = settings.ReadString(SettingsSection, "LICENSE_KEY", string.Empty);
         this.licenseExpiry = XmlConvert.ToDateTime(settings.ReadString(SettingsSection, "LICENSE_EXPIRY", XmlConvert.ToString(DateTime.MinValue, "yyyy-MM-dd")), "yyyy-MM-dd");
         if (string.IsNullOrEmpty(this.installationId)) {
             this.installationId = Guid.NewGuid().ToString().ToUpper();
+            this.SaveLicense();
+        } else if (trialStartText.Length == 0) {
             this.SaveLicense();
         }
     }

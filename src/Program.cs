@@ -14,11 +14,15 @@ internal static class Program
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
         AppController session = new AppController();
-        if (session.GetLicenseMode() == 1 && !session.IsUnattended())
+        int licenseMode = session.GetLicenseMode();
+        if (licenseMode != 0 && !session.IsUnattended())
         {
-            using (unpayercheck.LicenceKeyForm keyForm = new unpayercheck.LicenceKeyForm(session, true, false))
+            using (unpayercheck.LicenceKeyForm keyForm = new unpayercheck.LicenceKeyForm(session, licenseMode == 1, false))
             {
-                keyForm.ShowDialog();
+                if (keyForm.ShowDialog() != DialogResult.OK)
+                {
+                    return 0;
+                }
             }
         }
         MainForm3 form = new MainForm3();

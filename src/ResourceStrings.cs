@@ -492,7 +492,7 @@ internal static class ResourceStrings
 		{ 1973735526, "Name" },
 		{ 1973735549, "sourceCaptionLabel" },
 		{ 1973735559, "Unreliable VAT payers as of {0}" },
-		{ 1973735567, "dd.MM.yyyy" },
+		{ 1973735567, "D" },
 		{ 1973735616, "date" },
 		{ 1973735636, "name" },
 		{ 1973735655, "Unreliable since" },

@@ -50,6 +50,8 @@ public class RegisterTests : Sandbox
                     Assert.Equal(new[] { S(1973735459), S(1973735526), S(1973735502), S(1973735655) }, Enumerable.Range(1, 4).Select(col => sheet.Cell(1, col).GetString()));
                     Assert.Equal(new[] { "27082440", "Beta Unreliable a.s." }, new[] { sheet.Cell(2, 1).GetString(), sheet.Cell(2, 2).GetString() });
                     Assert.Equal("25596641", sheet.Cell(3, 1).GetString());
+                    Assert.Equal(new DateTime(2016, 2, 2), sheet.Cell(2, 4).GetDateTime());
+                    Assert.Equal(XLDataType.DateTime, sheet.Cell(3, 4).DataType);
                 }
             }
         }
