@@ -21,7 +21,7 @@ public class LicenceTests : Sandbox
         AppController fresh = Start();
         Assert.Equal(2, fresh.GetLicenseMode());
         Assert.Equal(30, fresh.GetTrialDaysLeft());
-        Assert.Equal(XmlConvert.ToString(DateTime.Now.Date, "yyyy-MM-dd"), new XmlSettings(this.DataPath + "settings.xml", true).ReadString("PayerCheck", "TRIAL_START", string.Empty));
+        Assert.Equal(XmlConvert.ToString(DateTime.Now.Date, "yyyy-MM-dd"), new XmlSettings(fresh.GetSettingsPath(), true).ReadString("PayerCheck", "TRIAL_START", string.Empty));
 
         // the start during the trial: the key dialog's info page with the days left; OK opens the main window
         Assert.True(StartProgram(dialog =>
