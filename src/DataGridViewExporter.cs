@@ -100,6 +100,7 @@ sealed class DataGridViewExporter
     public bool ExportToExcel(DataGridView dgv, string excelFilePath, int activeWorkSheet, int startingRow, int startingCol, bool isAutoColumnWidth, string freezePane, string sheetName)
     {
         bool rVal = false;
+        _totals.Clear();
 
         XlsFile xls = new XlsFile();
         try
@@ -222,7 +223,7 @@ sealed class DataGridViewExporter
                 if ((_totals.ContainsKey(colPosition)) && (colVal != null))
                 {
                     decimal prevTotal = _totals[colPosition];
-                    prevTotal += (decimal)colVal;
+                    prevTotal += Convert.ToDecimal(colVal);
                     _totals[colPosition] = prevTotal;
                 }                    
                 colPosition++;
@@ -242,7 +243,7 @@ sealed class DataGridViewExporter
             foreach(KeyValuePair<int,decimal> KVP in _totals)
             {
                 fmt = xls.GetCellVisibleFormatDef(rowPosition, KVP.Key);
-                fmt.Format = "Short Date";
+                fmt.Format = "Standard";
                 fmt.Font.Style = TFlxFontStyles.Bold;
                 xls.SetCellFormat(rowPosition, KVP.Key, xls.AddFormat(fmt));
                 xls.SetCellValue(rowPosition, KVP.Key, KVP.Value);

@@ -53,6 +53,20 @@ public class RegisterTests : Sandbox
                     Assert.Equal(new DateTime(2016, 2, 2), sheet.Cell(2, 4).GetDateTime());
                     Assert.Equal(XLDataType.DateTime, sheet.Cell(3, 4).DataType);
                 }
+
+                // a summed column: its total under the rows, a number, counted afresh by each export
+                DataGridView counts = new DataGridView { AllowUserToAddRows = false };
+                counts.Columns.Add("Count", "Count");
+                counts.Rows.Add((object)2);
+                counts.Rows.Add((object)3);
+                exporter.AddSummedColumn("Count");
+                Assert.True(exporter.ExportToExcel(counts, copy, 1, 1, 1, false, null, null), exporter.GetErrorMessage());
+                Assert.True(exporter.ExportToExcel(counts, copy, 1, 1, 1, false, null, null), exporter.GetErrorMessage());
+                using (XLWorkbook book = new XLWorkbook(copy))
+                {
+                    Assert.Equal(XLDataType.Number, book.Worksheet(1).Cell(4, 1).DataType);
+                    Assert.Equal(5, book.Worksheet(1).Cell(4, 1).GetDouble());
+                }
             }
         }
     }
