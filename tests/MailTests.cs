@@ -31,6 +31,11 @@ public class MailTests : Sandbox
             anyway.SetDeliveryChannel(DeliveryChannel.邮件);
             anyway.SetRecipient("anyway@example.com");
             Save(anyway);
+            JobSettings team = NewJob(app, "Team", ImportMode.Table);
+            AddRecord(team, "Zeta", "25596641", string.Empty);
+            team.SetDeliveryChannel(DeliveryChannel.邮件);
+            team.SetRecipient("one@example.com; two@example.com");
+            Save(team);
             JobSettings silent = NewJob(app, "Silent", ImportMode.Table);
             AddRecord(silent, "Zeta", "25596641", string.Empty);
             Save(silent);
@@ -38,14 +43,14 @@ public class MailTests : Sandbox
             Import(app);
 
             Assert.False(app.GetLog().GetHasWarning(), app.GetLog().GetBuffer().ToString());
-            Assert.Equal(new[] { "anyway@example.com", "boss@example.com" }, smtp.Recipients.OrderBy(r => r));
-            MimeKit.MimeMessage mail = smtp.Messages.Single(m => m.To.Mailboxes.Single().Address == "boss@example.com");
+            Assert.Equal(new[] { "anyway@example.com", "boss@example.com", "one@example.com", "two@example.com" }, smtp.Recipients.OrderBy(r => r));
+            MimeKit.MimeMessage mail = smtp.Messages.Single(m => m.To.Mailboxes.First().Address == "boss@example.com");
             Assert.Equal("checker@example.com", mail.From.Mailboxes.Single().Address);
             Assert.Equal("PayerCheck", mail.From.Mailboxes.Single().Name);
             Assert.Equal(S(1973694072), mail.Subject);
             Assert.Contains(S(1973738612, "25596641", "Zeta"), mail.TextBody);
             Assert.Contains("\"Warn\"", mail.TextBody);
-            MimeKit.MimeMessage other = smtp.Messages.Single(m => m.To.Mailboxes.Single().Address == "anyway@example.com");
+            MimeKit.MimeMessage other = smtp.Messages.Single(m => m.To.Mailboxes.First().Address == "anyway@example.com");
             Assert.Equal(S(1973693953), other.Subject);
             Assert.StartsWith(S(1973694194), other.TextBody);
         }

@@ -139,7 +139,7 @@ namespace Mailer {
             BodyBuilder messageBodyBuilder;
             bool returnValue = false;
             SetStatusMessage(String.Empty);
-            SetToAddresses(GetToAddresses().Replace(";", String.Empty));
+            SetToAddresses(GetToAddresses().Replace(" ", String.Empty));
             SetToAddresses(GetToAddresses().Replace(",", ";"));
             using (SmtpClient client = new SmtpClient()) {
                 try {
@@ -167,7 +167,7 @@ namespace Mailer {
                             string filePath = _Files[fileNumber];
                             messageBodyBuilder.Attachments.Add(filePath);
                             Parameter paraisre;
-                            if (messageBodyBuilder.Attachments[messageBodyBuilder.Attachments.Count - 1].ContentDisposition.Parameters.TryGetValue("", out paraisre)) {
+                            if (messageBodyBuilder.Attachments[messageBodyBuilder.Attachments.Count - 1].ContentDisposition.Parameters.TryGetValue("filename", out paraisre)) {
                                 paraisre.EncodingMethod = ParameterEncodingMethod.Rfc2047;
                             }
                         }
