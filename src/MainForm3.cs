@@ -185,6 +185,11 @@ internal sealed partial class MainForm3 : Form
 
     private void bwProcessAPI_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
+        if (e.Error != null)
+        {
+            GetSession().GetLog().WriteEntry(e.Error.Message, LogLevel.Error);
+            GetSession().SetAborted(true);
+        }
         UpdateToolbar();
         if (GetSession().GetLog().GetHasWarning())
         {
@@ -204,6 +209,7 @@ internal sealed partial class MainForm3 : Form
             if (GetSession().IsUnattended())
             {
                 CloseForm();
+                return;
             }
             else
             {

@@ -45,7 +45,7 @@ internal sealed class UpdateChecker
 			RequestCachePolicy policy = new RequestCachePolicy(RequestCacheLevel.Reload);
 			client.CachePolicy = policy; client.DownloadFile(this.Store.GetUpdateAddress(), tempFile);
 			code = new IniFile(tempFile).ReadString(ResourceStrings.GetString(1973690099), ResourceStrings.GetString(1973690092), string.Empty);
-			this.CheckCode = code; available = this.IsNewerVersion(code);
+			available = this.IsNewerVersion(code); this.CheckCode = code;
 		}
 		catch{ }
 		finally { if(File.Exists(tempFile)) { try { File.Delete(tempFile);} catch { } } }

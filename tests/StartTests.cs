@@ -80,14 +80,30 @@ public class StartTests : Sandbox
         this.VersionFile("0.9.0");
         Assert.False(checker.CheckForUpdate(false));   // downloads 0.9.0: older
 
+        XmlSettings state = new XmlSettings(app.GetDataPath() + S(1973689914), true);
+        this.VersionFile("1.0.x");
+        state.WriteValue(S(1973712739), S(1973690086), XmlConvert.ToString(DateTime.Now.Date.AddDays(-8), XmlDateTimeSerializationMode.Local), true);
+        Assert.False(checker.CheckForUpdate(false));   // a code that is no number is not kept
+        Assert.False(checker.CheckForUpdate(true));
+
         this.VersionFile("9.9.9");
         Assert.False(checker.CheckForUpdate(false));   // checked today: not due
-        XmlSettings state = new XmlSettings(app.GetDataPath() + S(1973689914), true);
         state.WriteValue(S(1973712739), S(1973690086), XmlConvert.ToString(DateTime.Now.Date.AddDays(-8), XmlDateTimeSerializationMode.Local), true);
         Assert.True(checker.CheckForUpdate(false));    // a week over: downloads 9.9.9
 
         this.VersionFile("0.0.1");
         Assert.True(new UpdateChecker(app).CheckForUpdate(true));   // the newer version found is kept
+
+        // a run whose work fails (on a code kept by an older version) shows the error on the Results page
+        MainForm3 form = new MainForm3();
+        form.SetSession(new AppController());
+        form.Show();
+        ClickLink(Get<LinkLabel>(form, "lnkEmail"));
+        state.WriteValue(S(1973712739), S(1973689999), "1.0.x", true);
+        Get<ToolStripButton>(form, "tsbValidate").PerformClick();
+        Pump(() => Get<TabHost>(form, "tbcMain").GetCurrentPage() == Get<TabPage>(form, "tbpSuccess"), 30);
+        Assert.StartsWith(S(1973712709), Lines(Get<TextBox>(form, "txtConsoleData").Text).Last());
+        form.Close();
     }
 
     [Fact]
