@@ -52,7 +52,7 @@ internal sealed class ColumnPickerForm : Form
 	{
 		payersFileLabel.Text = "";
 		payersCountLabel.Text = string.Format("{0}", GetModel().GetRowLimit());
-		hintLabel.Text = string.Format("{0}", GetModel().GetFileName());
+		payersFileLabel.Text = string.Format("{0}", GetModel().GetFileName());
 		payersGrid.DataSource = GetModel().GetTable();
 		foreach (DataGridViewColumn item in payersGrid.Columns)
 		{

@@ -34,8 +34,8 @@ sealed class IniFile
     {
 	    int retVal = defaultValue;
 	    string val = ReadString(section,key,string.Empty);
-	    if (val != string.Empty)
-		    int.TryParse(val, out retVal);
+	    if (val != string.Empty && !int.TryParse(val, out retVal))
+		    retVal = defaultValue;
 	    return retVal;
     }
 
@@ -52,8 +52,8 @@ sealed class IniFile
     {
         decimal retVal = defaultValue;
         string val = ReadString(section, key, string.Empty);
-        if (val != string.Empty)
-            decimal.TryParse(val, out retVal);
+        if (val != string.Empty && !decimal.TryParse(val, out retVal))
+            retVal = defaultValue;
         return retVal;
     }
     

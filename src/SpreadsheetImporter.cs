@@ -144,6 +144,7 @@ internal sealed partial class SpreadsheetImporter
         this.GetEntries().Add(job);
         MailNotifier notifier = new MailNotifier(this.GetHost(), job);
         notifier.SendNotification();
+        result = true;
         return result;
     }
 

@@ -195,7 +195,8 @@ internal sealed class TForm : System.Windows.Forms.Form
         }
 
         //Opens the saved file
-        Process.Start(FilDiaEve.FileName);
+        try { Process.Start(FilDiaEve.FileName); }
+        catch (Exception Warn) { this.GetResult().GetContext().ShowError(Warn.Message); }
 
         //Mouse Pointer Set Default
         this.Cursor = Cursors.Default;

@@ -144,6 +144,7 @@ sealed class XmlSettings
     public void Reset()
     {
         _xmlDoc = null;
+        _isLoaded = false;
     }
 
     #endregion
