@@ -4,27 +4,27 @@ internal sealed class ConnectionSettings
 {
 	private AppController hostSession;
 
-	private bool hasHeaderRow;
+	private bool showOverview;
 
-	private bool skipBlankLines;
+	private bool highlightPayer;
 
-	private string textQualifier;
+	private string host;
 
-	private int maxRows;
+	private int port;
 
-	private string dateFormat;
+	private string fromAddress;
 
-	private string lastPath;
+	private string fromName;
 
-	private bool autoDetect;
+	private bool requiresAuth;
 
-	private string serverName;
+	private string userName;
 
-	private string query;
+	private string password;
 
-	private MailSecurity format;
+	private MailSecurity securityMode;
 
-	private bool verified;
+	private bool acceptAnyCertificate;
 
 	public ConnectionSettings(AppController hostSession)
 	{
@@ -41,114 +41,114 @@ internal sealed class ConnectionSettings
 		hostSession = value;
 	}
 
-	public bool GetHasHeaderRow()
+	public bool GetShowOverview()
 	{
-		return hasHeaderRow;
+		return showOverview;
 	}
 
-	public void SetHasHeaderRow(bool value)
+	public void SetShowOverview(bool value)
 	{
-		hasHeaderRow = value;
+		showOverview = value;
 	}
 
-	public bool GetSkipBlankLines()
+	public bool GetHighlightPayer()
 	{
-		return skipBlankLines;
+		return highlightPayer;
 	}
 
-	public void SetSkipBlankLines(bool value)
+	public void SetHighlightPayer(bool value)
 	{
-		skipBlankLines = value;
+		highlightPayer = value;
 	}
 
-	public string GetTextQualifier()
+	public string GetHost()
 	{
-		return textQualifier;
+		return host;
 	}
 
-	public void SetTextQualifier(string value)
+	public void SetHost(string value)
 	{
-		textQualifier = value;
+		host = value;
 	}
 
-	public int GetMaxRows()
+	public int GetPort()
 	{
-		return maxRows;
+		return port;
 	}
 
-	public void SetMaxRows(int value)
+	public void SetPort(int value)
 	{
-		maxRows = value;
+		port = value;
 	}
 
-	public string GetDateFormat()
+	public string GetFromAddress()
 	{
-		return dateFormat;
+		return fromAddress;
 	}
 
-	public void SetDateFormat(string value)
+	public void SetFromAddress(string value)
 	{
-		dateFormat = value;
+		fromAddress = value;
 	}
 
-	public string GetLastPath()
+	public string GetFromName()
 	{
-		return lastPath;
+		return fromName;
 	}
 
-	public void SetLastPath(string value)
+	public void SetFromName(string value)
 	{
-		lastPath = value;
+		fromName = value;
 	}
 
-	public bool GetAutoDetect()
+	public bool GetRequiresAuth()
 	{
-		return autoDetect;
+		return requiresAuth;
 	}
 
-	public void SetAutoDetect(bool value)
+	public void SetRequiresAuth(bool value)
 	{
-		autoDetect = value;
+		requiresAuth = value;
 	}
 
-	public string GetServerName()
+	public string GetUserName()
 	{
-		return serverName;
+		return userName;
 	}
 
-	public void SetServerName(string value)
+	public void SetUserName(string value)
 	{
-		serverName = value;
+		userName = value;
 	}
 
-	public string GetQuery()
+	public string GetPassword()
 	{
-		return query;
+		return password;
 	}
 
-	public void SetQuery(string value)
+	public void SetPassword(string value)
 	{
-		query = value;
+		password = value;
 	}
 
-	public MailSecurity GetFormat()
+	public MailSecurity GetSecurityMode()
 	{
-		return format;
+		return securityMode;
 	}
 
-	public void SetFormat(MailSecurity value)
+	public void SetSecurityMode(MailSecurity value)
 	{
-		format = value;
+		securityMode = value;
 	}
 
-	public bool GetVerified()
+	public bool GetAcceptAnyCertificate()
 	{
-		return verified;
+		return acceptAnyCertificate;
 	}
 
-	public void SetVerified(bool value)
+	public void SetAcceptAnyCertificate(bool value)
 	{
-		verified = value;
+		acceptAnyCertificate = value;
 	}
 
 	public bool EditSettings()
@@ -172,19 +172,19 @@ internal sealed class ConnectionSettings
 	public bool LoadSettings()
 	{
 		XmlSettings settings = new XmlSettings(GetHostSession().GetSettingsPath(), true);
-		SetHasHeaderRow(settings.ReadBool("PayerCheck", "NOTIFY_EMITED", true));
-		SetSkipBlankLines(settings.ReadBool("PayerCheck", "NOTIFY_REJECTED", true));
-		SetTextQualifier(settings.ReadString("PayerCheck", "EMAIL_FROM", string.Empty));
-		SetMaxRows(settings.ReadInt("PayerCheck", "SMTP_PORT", 25));
-		SetDateFormat(settings.ReadString("PayerCheck", "SMTP_PASSWORD", string.Empty));
-		SetLastPath(settings.ReadString("PayerCheck", "SUBJECT", string.Empty));
-		SetAutoDetect(settings.ReadBool("PayerCheck", "SMTP_TLS", false));
-		SetServerName(settings.ReadString("PayerCheck", "BODY", string.Empty));
+		SetShowOverview(settings.ReadBool("PayerCheck", "NOTIFY_EMITED", true));
+		SetHighlightPayer(settings.ReadBool("PayerCheck", "NOTIFY_REJECTED", true));
+		SetHost(settings.ReadString("PayerCheck", "EMAIL_FROM", string.Empty));
+		SetPort(settings.ReadInt("PayerCheck", "SMTP_PORT", 25));
+		SetFromAddress(settings.ReadString("PayerCheck", "SMTP_PASSWORD", string.Empty));
+		SetFromName(settings.ReadString("PayerCheck", "SUBJECT", string.Empty));
+		SetRequiresAuth(settings.ReadBool("PayerCheck", "SMTP_TLS", false));
+		SetUserName(settings.ReadString("PayerCheck", "BODY", string.Empty));
 		string text = string.Empty;
 		FileCrypto.Decrypt(settings.ReadString("PayerCheck", "ATTACHMENT", string.Empty), out text);
-		SetQuery(text);
-		SetFormat((MailSecurity)settings.ReadInt("PayerCheck", "REJECT_NOT_IN_PROC", 0));
-		SetVerified(settings.ReadBool("PayerCheck", "NOTIFY_UNKNOWN", false));
+		SetPassword(text);
+		SetSecurityMode((MailSecurity)settings.ReadInt("PayerCheck", "REJECT_NOT_IN_PROC", 0));
+		SetAcceptAnyCertificate(settings.ReadBool("PayerCheck", "NOTIFY_UNKNOWN", false));
 		return true;
 	}
 
@@ -192,19 +192,19 @@ internal sealed class ConnectionSettings
 	{
 		bool result = false;
 		XmlSettings settings = new XmlSettings(GetHostSession().GetSettingsPath(), true);
-		settings.WriteBool("PayerCheck", "NOTIFY_EMITED", GetHasHeaderRow(), false);
-		settings.WriteBool("PayerCheck", "NOTIFY_REJECTED", GetSkipBlankLines(), false);
-		settings.WriteValue("PayerCheck", "EMAIL_FROM", GetTextQualifier(), false);
-		settings.WriteInt("PayerCheck", "SMTP_PORT", GetMaxRows(), false);
-		settings.WriteValue("PayerCheck", "SMTP_PASSWORD", GetDateFormat(), false);
-		settings.WriteValue("PayerCheck", "SUBJECT", GetLastPath(), false);
-		settings.WriteBool("PayerCheck", "SMTP_TLS", GetAutoDetect(), false);
-		settings.WriteValue("PayerCheck", "BODY", GetServerName(), false);
+		settings.WriteBool("PayerCheck", "NOTIFY_EMITED", GetShowOverview(), false);
+		settings.WriteBool("PayerCheck", "NOTIFY_REJECTED", GetHighlightPayer(), false);
+		settings.WriteValue("PayerCheck", "EMAIL_FROM", GetHost(), false);
+		settings.WriteInt("PayerCheck", "SMTP_PORT", GetPort(), false);
+		settings.WriteValue("PayerCheck", "SMTP_PASSWORD", GetFromAddress(), false);
+		settings.WriteValue("PayerCheck", "SUBJECT", GetFromName(), false);
+		settings.WriteBool("PayerCheck", "SMTP_TLS", GetRequiresAuth(), false);
+		settings.WriteValue("PayerCheck", "BODY", GetUserName(), false);
 		string value = string.Empty;
-		FileCrypto.Encrypt(GetQuery(), out value);
+		FileCrypto.Encrypt(GetPassword(), out value);
 		settings.WriteValue("PayerCheck", "ATTACHMENT", value, false);
-		settings.WriteInt("PayerCheck", "REJECT_NOT_IN_PROC", (int)GetFormat(), false);
-		settings.WriteBool("PayerCheck", "NOTIFY_UNKNOWN", GetVerified(), false);
+		settings.WriteInt("PayerCheck", "REJECT_NOT_IN_PROC", (int)GetSecurityMode(), false);
+		settings.WriteBool("PayerCheck", "NOTIFY_UNKNOWN", GetAcceptAnyCertificate(), false);
 		try
 		{
 			settings.Save();

@@ -252,7 +252,7 @@ internal sealed class EntryListForm : System.Windows.Forms.Form
 
 	private void RequestRegistration()
 	{
-		GetModel().GetProfile().GetSettings().SetHasHeaderRow(true);
+		GetModel().GetProfile().GetSettings().SetShowOverview(true);
 		GetModel().GetProfile().GetSettings().SaveSettings();
 		GetModel().RaiseChanged();
 	}

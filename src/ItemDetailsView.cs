@@ -52,7 +52,7 @@ internal sealed class ItemDetailsView : UserControl
 
     private void RefreshView()
     {
-        if (this.GetContext().GetSettings().GetSkipBlankLines())
+        if (this.GetContext().GetSettings().GetHighlightPayer())
         {
             this.sourceLabel.Font = new Font(this.sourceLabel.Font, FontStyle.Bold);
             this.sourceLabel.ForeColor = Color.Gainsboro;

@@ -103,15 +103,15 @@ internal sealed class MailNotifier
 			return true;
 		}
 		var sender = new Mailer.SMTPSender();
-		sender.SetHost(GetContext().GetSettings().GetTextQualifier());
-		sender.SetPort(GetContext().GetSettings().GetMaxRows());
-		sender.SetFromAddress(GetContext().GetSettings().GetDateFormat());
-		sender.SetFromName(GetContext().GetSettings().GetLastPath());
-		sender.SetRequiresAuth(GetContext().GetSettings().GetAutoDetect());
-		sender.SetUserName(GetContext().GetSettings().GetServerName());
-		sender.SetPassword(GetContext().GetSettings().GetQuery());
-		sender.SetSecurityMode(GetContext().GetSettings().GetFormat());
-		sender.SetAcceptAnyCertificate(GetContext().GetSettings().GetVerified());
+		sender.SetHost(GetContext().GetSettings().GetHost());
+		sender.SetPort(GetContext().GetSettings().GetPort());
+		sender.SetFromAddress(GetContext().GetSettings().GetFromAddress());
+		sender.SetFromName(GetContext().GetSettings().GetFromName());
+		sender.SetRequiresAuth(GetContext().GetSettings().GetRequiresAuth());
+		sender.SetUserName(GetContext().GetSettings().GetUserName());
+		sender.SetPassword(GetContext().GetSettings().GetPassword());
+		sender.SetSecurityMode(GetContext().GetSettings().GetSecurityMode());
+		sender.SetAcceptAnyCertificate(GetContext().GetSettings().GetAcceptAnyCertificate());
 		sender.SetToAddresses(GetSettings().GetRecipient());
 		sender.SetSubject(BuildSubject());
 		sender.SetBody(BuildBody());

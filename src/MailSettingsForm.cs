@@ -54,15 +54,15 @@ internal sealed class MailSettingsForm : Form
     private bool LoadSettings()
     {
         _loading = true;
-        txtHost.Text = Settings.GetTextQualifier();
-        numPort.Value = (decimal)Settings.GetMaxRows();
-        txtFromAddress.Text = Settings.GetDateFormat();
-        txtFromName.Text = Settings.GetLastPath();
-        chkAuthentication.Checked = Settings.GetAutoDetect();
-        txtUserName.Text = Settings.GetServerName();
-        txtPassword.Text = Settings.GetQuery();
-        cboSecurity.SelectedIndex = (int)Settings.GetFormat();
-        chkAcceptAnyCertificate.Checked = Settings.GetVerified();
+        txtHost.Text = Settings.GetHost();
+        numPort.Value = (decimal)Settings.GetPort();
+        txtFromAddress.Text = Settings.GetFromAddress();
+        txtFromName.Text = Settings.GetFromName();
+        chkAuthentication.Checked = Settings.GetRequiresAuth();
+        txtUserName.Text = Settings.GetUserName();
+        txtPassword.Text = Settings.GetPassword();
+        cboSecurity.SelectedIndex = (int)Settings.GetSecurityMode();
+        chkAcceptAnyCertificate.Checked = Settings.GetAcceptAnyCertificate();
         UpdateAuthenticationFields();
         _loading = false;
         return true;
@@ -75,15 +75,15 @@ internal sealed class MailSettingsForm : Form
         {
             return RetValue;
         }
-        Settings.SetTextQualifier(txtHost.Text);
-        Settings.SetMaxRows((int)numPort.Value);
-        Settings.SetDateFormat(txtFromAddress.Text);
-        Settings.SetLastPath(txtFromName.Text);
-        Settings.SetAutoDetect(chkAuthentication.Checked);
-        Settings.SetServerName(txtUserName.Text);
-        Settings.SetQuery(txtPassword.Text);
-        Settings.SetFormat((MailSecurity)cboSecurity.SelectedIndex);
-        Settings.SetVerified(chkAcceptAnyCertificate.Checked);
+        Settings.SetHost(txtHost.Text);
+        Settings.SetPort((int)numPort.Value);
+        Settings.SetFromAddress(txtFromAddress.Text);
+        Settings.SetFromName(txtFromName.Text);
+        Settings.SetRequiresAuth(chkAuthentication.Checked);
+        Settings.SetUserName(txtUserName.Text);
+        Settings.SetPassword(txtPassword.Text);
+        Settings.SetSecurityMode((MailSecurity)cboSecurity.SelectedIndex);
+        Settings.SetAcceptAnyCertificate(chkAcceptAnyCertificate.Checked);
         RetValue = true;
         return RetValue;
     }

@@ -61,7 +61,7 @@ partial class MainForm3
         this.tslConsoleData = new System.Windows.Forms.ToolStripLabel();
         this.tsbLog = new System.Windows.Forms.ToolStripButton();
         this.tbpError = new System.Windows.Forms.TabPage();
-        this.chkSkipBlankLines = new System.Windows.Forms.CheckBox();
+        this.chkHighlightPayer = new System.Windows.Forms.CheckBox();
         this.itemDetails = new ItemDetailsView();
         this.lnkBack = new System.Windows.Forms.LinkLabel();
         this.lblSearch = new System.Windows.Forms.Label();
@@ -491,7 +491,7 @@ partial class MainForm3
         // tbpError
         // 
         this.tbpError.BackColor = System.Drawing.Color.DimGray;
-        this.tbpError.Controls.Add(this.chkSkipBlankLines);
+        this.tbpError.Controls.Add(this.chkHighlightPayer);
         this.tbpError.Controls.Add(this.itemDetails);
         this.tbpError.Controls.Add(this.lnkBack);
         this.tbpError.Controls.Add(this.lblSearch);
@@ -507,17 +507,17 @@ partial class MainForm3
         this.tbpError.TabIndex = 4;
         this.tbpError.Text = ResourceStrings.GetString(1973706891);
         // 
-        // chkSkipBlankLines
+        // chkHighlightPayer
         // 
-        this.chkSkipBlankLines.AutoSize = true;
-        this.chkSkipBlankLines.Font = new System.Drawing.Font(ResourceStrings.GetString(1973710202), 12F);
-        this.chkSkipBlankLines.ForeColor = System.Drawing.Color.Gainsboro;
-        this.chkSkipBlankLines.Location = new System.Drawing.Point(195, 104);
-        this.chkSkipBlankLines.Name = ResourceStrings.GetString(1973706942);
-        this.chkSkipBlankLines.Size = new System.Drawing.Size(436, 22);
-        this.chkSkipBlankLines.TabIndex = 12;
-        this.chkSkipBlankLines.Text = ResourceStrings.GetString(1973707100);
-        this.chkSkipBlankLines.UseVisualStyleBackColor = true;
+        this.chkHighlightPayer.AutoSize = true;
+        this.chkHighlightPayer.Font = new System.Drawing.Font(ResourceStrings.GetString(1973710202), 12F);
+        this.chkHighlightPayer.ForeColor = System.Drawing.Color.Gainsboro;
+        this.chkHighlightPayer.Location = new System.Drawing.Point(195, 104);
+        this.chkHighlightPayer.Name = ResourceStrings.GetString(1973706942);
+        this.chkHighlightPayer.Size = new System.Drawing.Size(436, 22);
+        this.chkHighlightPayer.TabIndex = 12;
+        this.chkHighlightPayer.Text = ResourceStrings.GetString(1973707100);
+        this.chkHighlightPayer.UseVisualStyleBackColor = true;
         // 
         // itemDetails
         // 
@@ -703,7 +703,7 @@ partial class MainForm3
     private System.Windows.Forms.Label lblSearch;
     private System.Windows.Forms.LinkLabel lnkBack;
     private ItemDetailsView itemDetails;
-    private System.Windows.Forms.CheckBox chkSkipBlankLines;
+    private System.Windows.Forms.CheckBox chkHighlightPayer;
     private System.Windows.Forms.LinkLabel lnkUpdate;
     private System.Windows.Forms.Label lblProcessingStep;
 }

@@ -61,7 +61,7 @@ internal sealed partial class MainForm3 : Form
         }
         if (GetSession().IsUnattended())
         {
-            GetSession().GetSettings().SetHasHeaderRow(false);
+            GetSession().GetSettings().SetShowOverview(false);
         }
         UpdateChecker checker = new UpdateChecker(GetSession());
         GetSession().SetUpdateAvailable(checker.CheckForUpdate(true));
@@ -121,9 +121,9 @@ internal sealed partial class MainForm3 : Form
 
     private void UpdateToolbar()
     {
-        tsbValidate.Visible = !GetSession().GetSettings().GetHasHeaderRow();
-        tsbImport.Visible = !GetSession().GetSettings().GetHasHeaderRow();
-        tsbSettings.Visible = !GetSession().GetSettings().GetHasHeaderRow();
+        tsbValidate.Visible = !GetSession().GetSettings().GetShowOverview();
+        tsbImport.Visible = !GetSession().GetSettings().GetShowOverview();
+        tsbSettings.Visible = !GetSession().GetSettings().GetShowOverview();
         lnkUpdate.Visible = GetSession().IsUpdateAvailable();
     }
 
@@ -283,7 +283,7 @@ internal sealed partial class MainForm3 : Form
                 else
                 {
                     txtSearch.Text = string.Empty;
-                    chkSkipBlankLines.Checked = GetSession().GetSettings().GetSkipBlankLines();
+                    chkHighlightPayer.Checked = GetSession().GetSettings().GetHighlightPayer();
                     itemDetails.Visible = false;
                 }
                 tbcMain.ShowPage(tbpError);
@@ -320,7 +320,7 @@ internal sealed partial class MainForm3 : Form
 
     private PageState GetDefaultPage()
     {
-        if (!GetSession().GetSettings().GetHasHeaderRow())
+        if (!GetSession().GetSettings().GetShowOverview())
         {
             return PageState.Entries;
         }
@@ -356,7 +356,7 @@ internal sealed partial class MainForm3 : Form
 
     private void ContinueFromOverview()
     {
-        GetSession().GetSettings().SetHasHeaderRow(false);
+        GetSession().GetSettings().SetShowOverview(false);
         GetSession().GetSettings().SaveSettings();
         UpdateToolbar();
         ShowPage(GetDefaultPage());
@@ -427,7 +427,7 @@ internal sealed partial class MainForm3 : Form
             return;
         }
         ShowPage(PageState.Processing);
-        GetSession().GetSettings().SetSkipBlankLines(chkSkipBlankLines.Checked);
+        GetSession().GetSettings().SetHighlightPayer(chkHighlightPayer.Checked);
         GetSession().GetSettings().SaveSettings();
         workState = new WorkState(WorkKind.Lookup);
         workState.SetReport(new ReportInfo());

@@ -311,7 +311,7 @@ internal static class ResourceStrings
 		{ 1973706851, "tslConsoleData" },
 		{ 1973706866, "Microsoft Sans Serif" },
 		{ 1973706891, "tbpError" },
-		{ 1973706942, "chkSkipBlankLines" },
+		{ 1973706942, "chkHighlightPayer" },
 		{ 1973706950, "Back to the main page" },
 		{ 1973707049, "itemDetails" },
 		{ 1973707100, "Highlight the name and address of the payer" },

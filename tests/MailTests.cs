@@ -61,23 +61,23 @@ public class MailTests : Sandbox
     {
         AppController app = Start();
         ConnectionSettings settings = app.GetSettings();
-        settings.SetTextQualifier("smtp.example.com");
-        settings.SetMaxRows(587);
-        settings.SetDateFormat("checker@example.com");
-        settings.SetLastPath("Payer Check");
-        settings.SetAutoDetect(true);
-        settings.SetServerName("mailuser");
-        settings.SetQuery("S3cret-Pa55");
-        settings.SetFormat(MailSecurity.BSSL_STARTTLS);
-        settings.SetVerified(true);
-        settings.SetSkipBlankLines(false);
+        settings.SetHost("smtp.example.com");
+        settings.SetPort(587);
+        settings.SetFromAddress("checker@example.com");
+        settings.SetFromName("Payer Check");
+        settings.SetRequiresAuth(true);
+        settings.SetUserName("mailuser");
+        settings.SetPassword("S3cret-Pa55");
+        settings.SetSecurityMode(MailSecurity.BSSL_STARTTLS);
+        settings.SetAcceptAnyCertificate(true);
+        settings.SetHighlightPayer(false);
         Assert.True(settings.SaveSettings());
 
         ConnectionSettings loaded = new ConnectionSettings(Start());
         Assert.True(loaded.LoadSettings());
         Assert.Equal(
             new object[] { "smtp.example.com", 587, "checker@example.com", "Payer Check", true, "mailuser", "S3cret-Pa55", MailSecurity.BSSL_STARTTLS, true, false },
-            new object[] { loaded.GetTextQualifier(), loaded.GetMaxRows(), loaded.GetDateFormat(), loaded.GetLastPath(), loaded.GetAutoDetect(), loaded.GetServerName(), loaded.GetQuery(), loaded.GetFormat(), loaded.GetVerified(), loaded.GetSkipBlankLines() });
+            new object[] { loaded.GetHost(), loaded.GetPort(), loaded.GetFromAddress(), loaded.GetFromName(), loaded.GetRequiresAuth(), loaded.GetUserName(), loaded.GetPassword(), loaded.GetSecurityMode(), loaded.GetAcceptAnyCertificate(), loaded.GetHighlightPayer() });
         Assert.DoesNotContain("S3cret-Pa55", File.ReadAllText(app.GetSettingsPath()));
     }
 

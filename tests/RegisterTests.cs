@@ -85,7 +85,7 @@ public class RegisterTests : Sandbox
             TabHost tabs = Get<TabHost>(form, "tbcMain");
             TabPage page = Get<TabPage>(form, "tbpError");
             Assert.Same(page, tabs.GetCurrentPage());
-            CheckBox highlight = Get<CheckBox>(form, "chkSkipBlankLines");
+            CheckBox highlight = Get<CheckBox>(form, "chkHighlightPayer");
             Assert.True(highlight.Checked);
             highlight.Checked = false;
 
@@ -106,7 +106,7 @@ public class RegisterTests : Sandbox
 
             ConnectionSettings saved = new ConnectionSettings(app);
             Assert.True(saved.LoadSettings());
-            Assert.False(saved.GetSkipBlankLines());
+            Assert.False(saved.GetHighlightPayer());
         }
     }
 

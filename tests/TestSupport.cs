@@ -110,11 +110,11 @@ public abstract class Sandbox : IDisposable
     /// <summary>The mail settings pointed at a local SMTP server, as the Settings dialog saves them.</summary>
     internal static void UseServer(AppController app, int port)
     {
-        app.GetSettings().SetTextQualifier("127.0.0.1");
-        app.GetSettings().SetMaxRows(port);
-        app.GetSettings().SetDateFormat("checker@example.com");
-        app.GetSettings().SetLastPath("PayerCheck");
-        app.GetSettings().SetFormat(MailSecurity.BSSL_NONE);
+        app.GetSettings().SetHost("127.0.0.1");
+        app.GetSettings().SetPort(port);
+        app.GetSettings().SetFromAddress("checker@example.com");
+        app.GetSettings().SetFromName("PayerCheck");
+        app.GetSettings().SetSecurityMode(MailSecurity.BSSL_NONE);
         Assert.True(app.GetSettings().SaveSettings());
     }
 
