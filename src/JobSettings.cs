@@ -39,7 +39,7 @@ internal sealed partial class JobSettings
 	/// <summary>
 	/// SNC的打包格式 
 	/// </summary>
-	private FileKind _deliveryMode;
+	private FileKind _fileFormat;
 
 	/// <summary>
 	/// 任务是否存在
@@ -49,39 +49,39 @@ internal sealed partial class JobSettings
 	/// <summary>
 	/// 任务计划名称
 	/// </summary>
-	private string _title;
+	private string _filePath;
 
 	/// <summary>
 	/// 每日生成的时间
 	/// </summary>
-	private string _description;
+	private string _codeColumn;
 
 	/// <summary>
 	/// 文件最大允许生成的大小,单位M
 	/// </summary>
-	private string _location;
+	private string _nameColumn;
 
 	/// <summary>
 	/// 是否同时生成DBF文件
 	/// </summary>
-	private bool _useAuthentication;
+	private bool _useFilter;
 
-	private string _password;
+	private string _filterColumn;
 
 	/// <summary>
 	/// 副DBF占用的最大字节数
 	/// </summary>
-	private string _mailHost;
+	private string _filterValue;
 
 	/// <summary>
 	/// 完成后启用BC
 	/// </summary>
-	private bool _sendCopy;
+	private bool _hasHeader;
 
 	/// <summary>
 	/// 完成后BC执行的任务
 	/// </summary>
-	private string _archivePath;
+	private string _accountColumn;
 
 	/// <summary>
 	/// 处理结果的主通知方式
@@ -91,17 +91,17 @@ internal sealed partial class JobSettings
 	/// <summary>
 	/// 是否激活短信通知
 	/// </summary>
-	private bool _skipEmpty;
+	private bool _skipResultWindow;
 
 	/// <summary>
 	/// 是否激活邮件通知
 	/// </summary>
-	private bool _keepHistory;
+	private bool _mailAlways;
 
 	/// <summary>
 	/// 邮件是否房子附件通知
 	/// </summary>
-	private bool _replaceExisting;
+	private bool _reportNotFound;
 
 	/// <summary>
 	/// 邮件通知的邮件地址
@@ -113,7 +113,7 @@ internal sealed partial class JobSettings
 	/// </summary>
 	private DataTable _recordTable;
 
-	private bool _useArchive;
+	private bool _checkAccounts;
 
 	/// <summary>
 	/// 小库安装路径
@@ -123,42 +123,42 @@ internal sealed partial class JobSettings
 	/// <summary>
 	/// 小库安装路径下的数据库路径
 	/// </summary>
-	private string _sourceFilter;
+	private string _unit;
 
 	/// <summary>
 	/// 是否有完整模式的证据
 	/// </summary>
-	private bool _attachReport;
+	private bool _filterStatuses;
 
 	/// <summary>
 	/// Dir.Dat的位置
 	/// </summary>
-	private string _reportSubject;
+	private string _statuses;
 
 	/// <summary>
 	/// 是否写日志
 	/// </summary>
-	private bool _includeHeader;
+	private bool _excludeStatuses;
 
 	/// <summary>
 	/// 是否增删改了公共业务数据
 	/// </summary>
-	private bool _includeFooter;
+	private bool _filterCauses;
 
 	/// <summary>
 	/// 认证码
 	/// </summary>
-	private string _signature;
+	private string _causes;
 
 	/// <summary>
 	/// 是否输出了iddetail.dat
 	/// </summary>
-	private bool _sendSummary;
+	private bool _excludeCauses;
 
 	/// <summary>
 	/// 是否输出了idlink.dat
 	/// </summary>
-	private bool _notifyOnChange;
+	private bool _validateCodes;
 
 	/// <summary>
 	/// 初始化结果内容
@@ -168,12 +168,12 @@ internal sealed partial class JobSettings
 	/// <summary>
 	/// 处理是否成功
 	/// </summary>
-	private bool _isSuccess;
+	private bool _hasFindings;
 
 	/// <summary>
 	/// 每天处理的最多图片页数
 	/// </summary>
-	private int _retryCount;
+	private int _checkedCount;
 
 	/// <summary>
 	/// 状态失败后的提示信息,用于通知调用者
@@ -262,17 +262,17 @@ internal sealed partial class JobSettings
 	/// <summary>
 	/// SNC的打包格式 
 	/// </summary>
-	public FileKind GetDeliveryMode()
+	public FileKind GetFileFormat()
 	{
-		return _deliveryMode;
+		return _fileFormat;
 	}
 
 	/// <summary>
 	/// SNC的打包格式 
 	/// </summary>
-	public void SetDeliveryMode(FileKind value)
+	public void SetFileFormat(FileKind value)
 	{
-		_deliveryMode = value;
+		_fileFormat = value;
 	}
 
 	/// <summary>
@@ -294,123 +294,123 @@ internal sealed partial class JobSettings
 	/// <summary>
 	/// 任务计划名称
 	/// </summary>
-	public string GetTitle()
+	public string GetFilePath()
 	{
-		return _title;
+		return _filePath;
 	}
 
 	/// <summary>
 	/// 任务计划名称
 	/// </summary>
-	public void SetTitle(string value)
+	public void SetFilePath(string value)
 	{
-		_title = value;
+		_filePath = value;
 	}
 
 	/// <summary>
 	/// 每日生成的时间
 	/// </summary>
-	public string GetDescription()
+	public string GetCodeColumn()
 	{
-		return _description;
+		return _codeColumn;
 	}
 
 	/// <summary>
 	/// 每日生成的时间
 	/// </summary>
-	public void SetDescription(string value)
+	public void SetCodeColumn(string value)
 	{
-		_description = value;
+		_codeColumn = value;
 	}
 
 	/// <summary>
 	/// 文件最大允许生成的大小,单位M
 	/// </summary>
-	public string GetLocation()
+	public string GetNameColumn()
 	{
-		return _location;
+		return _nameColumn;
 	}
 
 	/// <summary>
 	/// 文件最大允许生成的大小,单位M
 	/// </summary>
-	public void SetLocation(string value)
+	public void SetNameColumn(string value)
 	{
-		_location = value;
+		_nameColumn = value;
 	}
 
 	/// <summary>
 	/// 是否同时生成DBF文件
 	/// </summary>
-	public bool GetUseAuthentication()
+	public bool GetUseFilter()
 	{
-		return _useAuthentication;
+		return _useFilter;
 	}
 
 	/// <summary>
 	/// 是否同时生成DBF文件
 	/// </summary>
-	public void SetUseAuthentication(bool value)
+	public void SetUseFilter(bool value)
 	{
-		_useAuthentication = value;
+		_useFilter = value;
 	}
 
-	public string GetPassword()
+	public string GetFilterColumn()
 	{
-		return _password;
+		return _filterColumn;
 	}
 
-	public void SetPassword(string value)
+	public void SetFilterColumn(string value)
 	{
-		_password = value;
-	}
-
-	/// <summary>
-	/// 副DBF占用的最大字节数
-	/// </summary>
-	public string GetMailHost()
-	{
-		return _mailHost;
+		_filterColumn = value;
 	}
 
 	/// <summary>
 	/// 副DBF占用的最大字节数
 	/// </summary>
-	public void SetMailHost(string value)
+	public string GetFilterValue()
 	{
-		_mailHost = value;
+		return _filterValue;
+	}
+
+	/// <summary>
+	/// 副DBF占用的最大字节数
+	/// </summary>
+	public void SetFilterValue(string value)
+	{
+		_filterValue = value;
 	}
 
 	/// <summary>
 	/// 完成后启用BC
 	/// </summary>
-	public bool GetSendCopy()
+	public bool GetHasHeader()
 	{
-		return _sendCopy;
+		return _hasHeader;
 	}
 
 	/// <summary>
 	/// 完成后启用BC
 	/// </summary>
-	public void SetSendCopy(bool value)
+	public void SetHasHeader(bool value)
 	{
-		_sendCopy = value;
+		_hasHeader = value;
 	}
 
 	/// <summary>
 	/// 完成后BC执行的任务
 	/// </summary>
-	public string GetArchivePath()
+	public string GetAccountColumn()
 	{
-		return _archivePath;
+		return _accountColumn;
 	}
 
 	/// <summary>
 	/// 完成后BC执行的任务
 	/// </summary>
-	public void SetArchivePath(string value)
+	public void SetAccountColumn(string value)
 	{
-		_archivePath = value;
+		_accountColumn = value;
 	}
 
 	/// <summary>
@@ -432,49 +432,49 @@ internal sealed partial class JobSettings
 	/// <summary>
 	/// 是否激活短信通知
 	/// </summary>
-	public bool GetSkipEmpty()
+	public bool GetSkipResultWindow()
 	{
-		return _skipEmpty;
+		return _skipResultWindow;
 	}
 
 	/// <summary>
 	/// 是否激活短信通知
 	/// </summary>
-	public void SetSkipEmpty(bool value)
+	public void SetSkipResultWindow(bool value)
 	{
-		_skipEmpty = value;
+		_skipResultWindow = value;
 	}
 
 	/// <summary>
 	/// 是否激活邮件通知
 	/// </summary>
-	public bool GetKeepHistory()
+	public bool GetMailAlways()
 	{
-		return _keepHistory;
+		return _mailAlways;
 	}
 
 	/// <summary>
 	/// 是否激活邮件通知
 	/// </summary>
-	public void SetKeepHistory(bool value)
+	public void SetMailAlways(bool value)
 	{
-		_keepHistory = value;
+		_mailAlways = value;
 	}
 
 	/// <summary>
 	/// 邮件是否房子附件通知
 	/// </summary>
-	public bool GetReplaceExisting()
+	public bool GetReportNotFound()
 	{
-		return _replaceExisting;
+		return _reportNotFound;
 	}
 
 	/// <summary>
 	/// 邮件是否房子附件通知
 	/// </summary>
-	public void SetReplaceExisting(bool value)
+	public void SetReportNotFound(bool value)
 	{
-		_replaceExisting = value;
+		_reportNotFound = value;
 	}
 
 	/// <summary>
@@ -509,14 +509,14 @@ internal sealed partial class JobSettings
 		_recordTable = value;
 	}
 
-	public bool GetUseArchive()
+	public bool GetCheckAccounts()
 	{
-		return _useArchive;
+		return _checkAccounts;
 	}
 
-	public void SetUseArchive(bool value)
+	public void SetCheckAccounts(bool value)
 	{
-		_useArchive = value;
+		_checkAccounts = value;
 	}
 
 	/// <summary>
@@ -538,129 +538,129 @@ internal sealed partial class JobSettings
 	/// <summary>
 	/// 小库安装路径下的数据库路径
 	/// </summary>
-	public string GetSourceFilter()
+	public string GetUnit()
 	{
-		return _sourceFilter;
+		return _unit;
 	}
 
 	/// <summary>
 	/// 小库安装路径下的数据库路径
 	/// </summary>
-	public void SetSourceFilter(string value)
+	public void SetUnit(string value)
 	{
-		_sourceFilter = value;
+		_unit = value;
 	}
 
 	/// <summary>
 	/// 是否有完整模式的证据
 	/// </summary>
-	public bool GetAttachReport()
+	public bool GetFilterStatuses()
 	{
-		return _attachReport;
+		return _filterStatuses;
 	}
 
 	/// <summary>
 	/// 是否有完整模式的证据
 	/// </summary>
-	public void SetAttachReport(bool value)
+	public void SetFilterStatuses(bool value)
 	{
-		_attachReport = value;
+		_filterStatuses = value;
 	}
 
 	/// <summary>
 	/// Dir.Dat的位置
 	/// </summary>
-	public string GetReportSubject()
+	public string GetStatuses()
 	{
-		return _reportSubject;
+		return _statuses;
 	}
 
 	/// <summary>
 	/// Dir.Dat的位置
 	/// </summary>
-	public void SetReportSubject(string value)
+	public void SetStatuses(string value)
 	{
-		_reportSubject = value;
+		_statuses = value;
 	}
 
 	/// <summary>
 	/// 是否写日志
 	/// </summary>
-	public bool GetIncludeHeader()
+	public bool GetExcludeStatuses()
 	{
-		return _includeHeader;
+		return _excludeStatuses;
 	}
 
 	/// <summary>
 	/// 是否写日志
 	/// </summary>
-	public void SetIncludeHeader(bool value)
+	public void SetExcludeStatuses(bool value)
 	{
-		_includeHeader = value;
+		_excludeStatuses = value;
 	}
 
 	/// <summary>
 	/// 是否增删改了公共业务数据
 	/// </summary>
-	public bool GetIncludeFooter()
+	public bool GetFilterCauses()
 	{
-		return _includeFooter;
+		return _filterCauses;
 	}
 
 	/// <summary>
 	/// 是否增删改了公共业务数据
 	/// </summary>
-	public void SetIncludeFooter(bool value)
+	public void SetFilterCauses(bool value)
 	{
-		_includeFooter = value;
+		_filterCauses = value;
 	}
 
 	/// <summary>
 	/// 认证码
 	/// </summary>
-	public string GetSignature()
+	public string GetCauses()
 	{
-		return _signature;
+		return _causes;
 	}
 
 	/// <summary>
 	/// 认证码
 	/// </summary>
-	public void SetSignature(string value)
+	public void SetCauses(string value)
 	{
-		_signature = value;
+		_causes = value;
 	}
 
 	/// <summary>
 	/// 是否输出了iddetail.dat
 	/// </summary>
-	public bool GetSendSummary()
+	public bool GetExcludeCauses()
 	{
-		return _sendSummary;
+		return _excludeCauses;
 	}
 
 	/// <summary>
 	/// 是否输出了iddetail.dat
 	/// </summary>
-	public void SetSendSummary(bool value)
+	public void SetExcludeCauses(bool value)
 	{
-		_sendSummary = value;
+		_excludeCauses = value;
 	}
 
 	/// <summary>
 	/// 是否输出了idlink.dat
 	/// </summary>
-	public bool GetNotifyOnChange()
+	public bool GetValidateCodes()
 	{
-		return _notifyOnChange;
+		return _validateCodes;
 	}
 
 	/// <summary>
 	/// 是否输出了idlink.dat
 	/// </summary>
-	public void SetNotifyOnChange(bool value)
+	public void SetValidateCodes(bool value)
 	{
-		_notifyOnChange = value;
+		_validateCodes = value;
 	}
 
 	/// <summary>
@@ -682,33 +682,33 @@ internal sealed partial class JobSettings
 	/// <summary>
 	/// 处理是否成功
 	/// </summary>
-	public bool GetIsSuccess()
+	public bool GetHasFindings()
 	{
-		return _isSuccess;
+		return _hasFindings;
 	}
 
 	/// <summary>
 	/// 处理是否成功
 	/// </summary>
-	public void SetIsSuccess(bool value)
+	public void SetHasFindings(bool value)
 	{
-		_isSuccess = value;
+		_hasFindings = value;
 	}
 
 	/// <summary>
 	/// 每天处理的最多图片页数
 	/// </summary>
-	public int GetRetryCount()
+	public int GetCheckedCount()
 	{
-		return _retryCount;
+		return _checkedCount;
 	}
 
 	/// <summary>
 	/// 每天处理的最多图片页数
 	/// </summary>
-	public void SetRetryCount(int value)
+	public void SetCheckedCount(int value)
 	{
-		_retryCount = value;
+		_checkedCount = value;
 	}
 
 	/// <summary>
@@ -783,22 +783,22 @@ internal sealed partial class JobSettings
 		SetSourceKind((ImportMode)xml.ReadInt(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973698067), 0));
 		SetIsEnabled(xml.ReadBool(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973698054), true));
 		SetDeliveryChannel((DeliveryChannel)xml.ReadInt(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973698101), 0));
-		SetSkipEmpty(xml.ReadBool(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973698270), true));
-		SetKeepHistory(xml.ReadBool(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973698302), true));
+		SetSkipResultWindow(xml.ReadBool(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973698270), true));
+		SetMailAlways(xml.ReadBool(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973698302), true));
 		SetRecipient(xml.ReadString(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973698276), string.Empty));
-		SetReplaceExisting(xml.ReadBool(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973698186), true));
-		SetUseArchive(xml.ReadBool(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973698227), false));
-		SetNotifyOnChange(xml.ReadBool(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973698393), true));
+		SetReportNotFound(xml.ReadBool(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973698186), true));
+		SetCheckAccounts(xml.ReadBool(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973698227), false));
+		SetValidateCodes(xml.ReadBool(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973698393), true));
 
-		SetDeliveryMode((FileKind)xml.ReadInt(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698411), 0));
-		SetTitle(xml.ReadString(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698334), string.Empty));
-		SetDescription(xml.ReadString(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698309), string.Empty));
-		SetLocation(xml.ReadString(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698339), string.Empty));
-		SetUseAuthentication(xml.ReadBool(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698502), false));
-		SetPassword(xml.ReadString(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698528), string.Empty));
-		SetMailHost(xml.ReadString(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698435), string.Empty));
-		SetSendCopy(xml.ReadBool(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698479), true));
-		SetArchivePath(xml.ReadString(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973694542), string.Empty));
+		SetFileFormat((FileKind)xml.ReadInt(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698411), 0));
+		SetFilePath(xml.ReadString(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698334), string.Empty));
+		SetCodeColumn(xml.ReadString(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698309), string.Empty));
+		SetNameColumn(xml.ReadString(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698339), string.Empty));
+		SetUseFilter(xml.ReadBool(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698502), false));
+		SetFilterColumn(xml.ReadString(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698528), string.Empty));
+		SetFilterValue(xml.ReadString(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698435), string.Empty));
+		SetHasHeader(xml.ReadBool(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698479), true));
+		SetAccountColumn(xml.ReadString(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973694542), string.Empty));
 
 		if (File.Exists(GetDataPath()))
 		{
@@ -814,13 +814,13 @@ internal sealed partial class JobSettings
 		}
 
 		SetSourceFolder(xml.ReadString(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694597), string.Empty));
-		SetSourceFilter(xml.ReadString(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694647), string.Empty));
-		SetAttachReport(xml.ReadBool(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694812), false));
-		SetReportSubject(xml.ReadString(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694835), string.Empty));
-		SetIncludeHeader(xml.ReadBool(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694741), false));
-		SetIncludeFooter(xml.ReadBool(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694765), false));
-		SetSignature(xml.ReadString(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694926), string.Empty));
-		SetSendSummary(xml.ReadBool(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694958), false));
+		SetUnit(xml.ReadString(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694647), string.Empty));
+		SetFilterStatuses(xml.ReadBool(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694812), false));
+		SetStatuses(xml.ReadString(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694835), string.Empty));
+		SetExcludeStatuses(xml.ReadBool(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694741), false));
+		SetFilterCauses(xml.ReadBool(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694765), false));
+		SetCauses(xml.ReadString(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694926), string.Empty));
+		SetExcludeCauses(xml.ReadBool(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694958), false));
 		SetIsDirty(false);
 		result = true;
 		return result;
@@ -854,31 +854,31 @@ internal sealed partial class JobSettings
 		xml.WriteInt(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973698067), (int)GetSourceKind(), false);
 		xml.WriteBool(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973698054), GetIsEnabled(), false);
 		xml.WriteInt(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973698101), (int)GetDeliveryChannel(), false);
-		xml.WriteBool(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973698270), GetSkipEmpty(), false);
-		xml.WriteBool(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973698302), GetKeepHistory(), false);
+		xml.WriteBool(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973698270), GetSkipResultWindow(), false);
+		xml.WriteBool(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973698302), GetMailAlways(), false);
 		xml.WriteValue(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973698276), GetRecipient(), false);
-		xml.WriteBool(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973698186), GetReplaceExisting(), false);
-		xml.WriteBool(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973698227), GetUseArchive(), false);
-		xml.WriteBool(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973698393), GetNotifyOnChange(), false);
+		xml.WriteBool(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973698186), GetReportNotFound(), false);
+		xml.WriteBool(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973698227), GetCheckAccounts(), false);
+		xml.WriteBool(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973698393), GetValidateCodes(), false);
 
-		xml.WriteInt(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698411), (int)GetDeliveryMode(), false);
-		xml.WriteValue(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698334), GetTitle(), false);
-		xml.WriteValue(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698309), GetDescription(), false);
-		xml.WriteValue(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698339), GetLocation(), false);
-		xml.WriteBool(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698502), GetUseAuthentication(), false);
-		xml.WriteValue(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698528), GetPassword(), false);
-		xml.WriteValue(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698435), GetMailHost(), false);
-		xml.WriteBool(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698479), GetSendCopy(), false);
-		xml.WriteValue(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973694542), GetArchivePath(), false);
+		xml.WriteInt(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698411), (int)GetFileFormat(), false);
+		xml.WriteValue(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698334), GetFilePath(), false);
+		xml.WriteValue(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698309), GetCodeColumn(), false);
+		xml.WriteValue(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698339), GetNameColumn(), false);
+		xml.WriteBool(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698502), GetUseFilter(), false);
+		xml.WriteValue(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698528), GetFilterColumn(), false);
+		xml.WriteValue(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698435), GetFilterValue(), false);
+		xml.WriteBool(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973698479), GetHasHeader(), false);
+		xml.WriteValue(ResourceStrings.GetString(1973698427), ResourceStrings.GetString(1973694542), GetAccountColumn(), false);
 
 		xml.WriteValue(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694597), GetSourceFolder(), false);
-		xml.WriteValue(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694647), GetSourceFilter(), false);
-		xml.WriteBool(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694812), GetAttachReport(), false);
-		xml.WriteValue(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694835), GetReportSubject(), false);
-		xml.WriteBool(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694741), GetIncludeHeader(), false);
-		xml.WriteBool(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694765), GetIncludeFooter(), false);
-		xml.WriteValue(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694926), GetSignature(), false);
-		xml.WriteBool(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694958), GetSendSummary(), false);
+		xml.WriteValue(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694647), GetUnit(), false);
+		xml.WriteBool(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694812), GetFilterStatuses(), false);
+		xml.WriteValue(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694835), GetStatuses(), false);
+		xml.WriteBool(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694741), GetExcludeStatuses(), false);
+		xml.WriteBool(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694765), GetFilterCauses(), false);
+		xml.WriteValue(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694926), GetCauses(), false);
+		xml.WriteBool(ResourceStrings.GetString(1973694608), ResourceStrings.GetString(1973694958), GetExcludeCauses(), false);
 
 		try
 		{
@@ -1138,56 +1138,56 @@ internal sealed partial class JobSettings
 
 		if (GetSourceKind() == ImportMode.File)
 		{
-			if (string.IsNullOrEmpty(GetTitle()))
+			if (string.IsNullOrEmpty(GetFilePath()))
 			{
 				SetErrorMessage(ResourceStrings.GetString(1973695800));
 				return result;
 			}
 
-			if (string.IsNullOrEmpty(GetDescription()))
+			if (string.IsNullOrEmpty(GetCodeColumn()))
 			{
 				SetErrorMessage(ResourceStrings.GetString(1973695969));
 				return result;
 			}
 
-			if (string.IsNullOrEmpty(GetLocation()))
+			if (string.IsNullOrEmpty(GetNameColumn()))
 			{
 				SetErrorMessage(ResourceStrings.GetString(1973695910));
 				return result;
 			}
 
-			if (GetUseArchive() && string.IsNullOrEmpty(GetArchivePath()))
+			if (GetCheckAccounts() && string.IsNullOrEmpty(GetAccountColumn()))
 			{
 				SetErrorMessage(ResourceStrings.GetString(1973696001));
 				return result;
 			}
 
-			if (GetUseAuthentication() && string.IsNullOrEmpty(GetPassword()))
+			if (GetUseFilter() && string.IsNullOrEmpty(GetFilterColumn()))
 			{
 				SetErrorMessage(ResourceStrings.GetString(1973696238));
 				return result;
 			}
 
 			int number;
-			if (!int.TryParse(GetDescription(), out number))
+			if (!int.TryParse(GetCodeColumn(), out number))
 			{
 				SetErrorMessage(ResourceStrings.GetString(1973696351));
 				return result;
 			}
 
-			if (!int.TryParse(GetLocation(), out number))
+			if (!int.TryParse(GetNameColumn(), out number))
 			{
 				SetErrorMessage(ResourceStrings.GetString(1973696260));
 				return result;
 			}
 
-			if (GetUseArchive() && !int.TryParse(GetArchivePath(), out number))
+			if (GetCheckAccounts() && !int.TryParse(GetAccountColumn(), out number))
 			{
 				SetErrorMessage(ResourceStrings.GetString(1973696415));
 				return result;
 			}
 
-			if (GetUseAuthentication() && !int.TryParse(GetPassword(), out number))
+			if (GetUseFilter() && !int.TryParse(GetFilterColumn(), out number))
 			{
 				SetErrorMessage(ResourceStrings.GetString(1973692524));
 				return result;
@@ -1208,7 +1208,7 @@ internal sealed partial class JobSettings
 				return result;
 			}
 
-			if (string.IsNullOrEmpty(GetSourceFilter()))
+			if (string.IsNullOrEmpty(GetUnit()))
 			{
 				SetErrorMessage(ResourceStrings.GetString(1973692731));
 				return result;
@@ -1242,33 +1242,33 @@ internal sealed partial class JobSettings
 		SetJobId(Guid.NewGuid());
 		SetJobName(string.Empty);
 		SetSourceKind(ImportMode.Table);
-		SetDeliveryMode(FileKind.Excel);
+		SetFileFormat(FileKind.Excel);
 		SetIsEnabled(true);
-		SetTitle(string.Empty);
-		SetDescription(string.Empty);
-		SetLocation(string.Empty);
-		SetUseAuthentication(false);
-		SetPassword(string.Empty);
-		SetMailHost(string.Empty);
-		SetSendCopy(true);
-		SetArchivePath(string.Empty);
-		SetUseArchive(false);
+		SetFilePath(string.Empty);
+		SetCodeColumn(string.Empty);
+		SetNameColumn(string.Empty);
+		SetUseFilter(false);
+		SetFilterColumn(string.Empty);
+		SetFilterValue(string.Empty);
+		SetHasHeader(true);
+		SetAccountColumn(string.Empty);
+		SetCheckAccounts(false);
 		SetDeliveryChannel(DeliveryChannel.短信);
-		SetSkipEmpty(true);
-		SetKeepHistory(true);
+		SetSkipResultWindow(true);
+		SetMailAlways(true);
 		SetRecipient(string.Empty);
-		SetReplaceExisting(true);
+		SetReportNotFound(true);
 		SetSourceFolder(string.Empty);
-		SetSourceFilter(string.Empty);
-		SetAttachReport(false);
-		SetReportSubject(string.Empty);
-		SetIncludeHeader(false);
-		SetIncludeFooter(false);
-		SetSignature(string.Empty);
-		SetSendSummary(false);
-		SetNotifyOnChange(true);
+		SetUnit(string.Empty);
+		SetFilterStatuses(false);
+		SetStatuses(string.Empty);
+		SetExcludeStatuses(false);
+		SetFilterCauses(false);
+		SetCauses(string.Empty);
+		SetExcludeCauses(false);
+		SetValidateCodes(true);
 		SetLog(new StringBuilder());
-		SetIsSuccess(false);
+		SetHasFindings(false);
 	}
 
 	/// <summary>

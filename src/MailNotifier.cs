@@ -98,7 +98,7 @@ internal sealed class MailNotifier
 		{
 			return true;
 		}
-		if (!GetSettings().GetIsSuccess() && !GetSettings().GetKeepHistory())
+		if (!GetSettings().GetHasFindings() && !GetSettings().GetMailAlways())
 		{
 			return true;
 		}
@@ -155,10 +155,10 @@ internal sealed class MailNotifier
 	private string BuildSubject()
 	{
 		var subject = string.Empty;
-		if (GetSettings().GetIsSuccess())
+		if (GetSettings().GetHasFindings())
 		{
 			subject = ResourceStrings.GetString(1973694072);
-			if (GetSettings().GetUseArchive())
+			if (GetSettings().GetCheckAccounts())
 			{
 				subject += ResourceStrings.GetString(1973693527);
 			}
@@ -176,14 +176,14 @@ internal sealed class MailNotifier
 	private string BuildBody()
 	{
 		var body = string.Empty;
-		if (GetSettings().GetIsSuccess())
+		if (GetSettings().GetHasFindings())
 		{
 			body = GetSettings().GetLog().ToString();
 		}
 		else
 		{
 			body = ResourceStrings.GetString(1973694194);
-			if (GetSettings().GetUseArchive())
+			if (GetSettings().GetCheckAccounts())
 			{
 				body += ResourceStrings.GetString(1973693527);
 			}

@@ -67,13 +67,13 @@ internal sealed class MainForm2 : Form
     {
         counterLabel.Text = string.Format(ResourceStrings.GetString(1973693240), GetNotifier().GetSettings().GetJobName());
 
-        if (GetNotifier().GetSettings().GetIsSuccess())
+        if (GetNotifier().GetSettings().GetHasFindings())
         {
             // indicar aviso
             statusPicture.Image = images.Images["warning_circle"];
             informationLabel.ForeColor = System.Drawing.Color.FromArgb(206, 83, 0);
             informationLabel.Text = ResourceStrings.GetString(1973693394);
-            if (GetNotifier().GetSettings().GetUseArchive())
+            if (GetNotifier().GetSettings().GetCheckAccounts())
                 informationLabel.Text += ResourceStrings.GetString(1973693527);
             informationLabel.Text += ResourceStrings.GetString(1973693444);
             return;
@@ -83,7 +83,7 @@ internal sealed class MainForm2 : Form
         statusPicture.Image = images.Images["done_circle"];
         informationLabel.ForeColor = System.Drawing.Color.Green;
         informationLabel.Text = ResourceStrings.GetString(1973693500);
-        if (GetNotifier().GetSettings().GetUseArchive())
+        if (GetNotifier().GetSettings().GetCheckAccounts())
             informationLabel.Text += ResourceStrings.GetString(1973693527);
         informationLabel.Text += ResourceStrings.GetString(1973705312);
     }

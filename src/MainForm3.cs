@@ -225,7 +225,7 @@ internal sealed partial class MainForm3 : Form
             case WorkKind.Import:
                 foreach (JobSettings job in workState.GetImporter().GetEntries())
                 {
-                    if (!GetSession().IsUnattended() || !job.GetSkipEmpty())
+                    if (!GetSession().IsUnattended() || !job.GetSkipResultWindow())
                     {
                         if (GetSession().IsInteractive())
                         {

@@ -107,7 +107,7 @@ internal sealed partial class SpreadsheetImporter
                 return result;
             }
         }
-        job.SetRetryCount(0);
+        job.SetCheckedCount(0);
         switch (job.GetSourceKind())
         {
         case ImportMode.File:
@@ -140,7 +140,7 @@ internal sealed partial class SpreadsheetImporter
         }
 
         job.GetLog().AppendLine();
-        job.GetLog().AppendLine(string.Format(ResourceStrings.GetString(1973737925), (object)job.GetRetryCount().ToString()));
+        job.GetLog().AppendLine(string.Format(ResourceStrings.GetString(1973737925), (object)job.GetCheckedCount().ToString()));
         this.GetEntries().Add(job);
         MailNotifier notifier = new MailNotifier(this.GetHost(), job);
         notifier.SendNotification();
@@ -153,15 +153,15 @@ internal sealed partial class SpreadsheetImporter
         bool result = false;
         FlexCel.XlsAdapter.XlsFile workbook = new FlexCel.XlsAdapter.XlsFile();
 
-        if (job.GetDeliveryMode() == FileKind.Csv)
+        if (job.GetFileFormat() == FileKind.Csv)
         {
             try
             {
-                workbook.Open(job.GetTitle(), FlexCel.Core.TFileFormats.Text, ';', 1, 1, (FlexCel.Core.ColumnImportType[])null, System.Text.Encoding.Default, true);
+                workbook.Open(job.GetFilePath(), FlexCel.Core.TFileFormats.Text, ';', 1, 1, (FlexCel.Core.ColumnImportType[])null, System.Text.Encoding.Default, true);
             }
             catch (Exception ex)
             {
-                this.GetHost().GetLog().WriteEntry(string.Format(ResourceStrings.GetString(1973737898), (object)job.GetTitle(), (object)ex.Message), LogLevel.Error);
+                this.GetHost().GetLog().WriteEntry(string.Format(ResourceStrings.GetString(1973737898), (object)job.GetFilePath(), (object)ex.Message), LogLevel.Error);
                 return result;
             }
         }
@@ -169,32 +169,32 @@ internal sealed partial class SpreadsheetImporter
         {
             try
             {
-                workbook.Open(job.GetTitle());
+                workbook.Open(job.GetFilePath());
             }
             catch (Exception ex)
             {
-                this.GetHost().GetLog().WriteEntry(string.Format(ResourceStrings.GetString(1973737898), (object)job.GetTitle(), (object)ex.Message), LogLevel.Error);
+                this.GetHost().GetLog().WriteEntry(string.Format(ResourceStrings.GetString(1973737898), (object)job.GetFilePath(), (object)ex.Message), LogLevel.Error);
                 return result;
             }
         }
 
-        int firstRow = job.GetSendCopy() ? 2 : 1;
+        int firstRow = job.GetHasHeader() ? 2 : 1;
         int row = firstRow;
         int rowCount = workbook.RowCount;
-        int codeColumn = Convert.ToInt32(job.GetDescription());
-        int nameColumn = Convert.ToInt32(job.GetLocation());
+        int codeColumn = Convert.ToInt32(job.GetCodeColumn());
+        int nameColumn = Convert.ToInt32(job.GetNameColumn());
         int archiveColumn = 0;
 
-        if (pass == ImportPass.Check && job.GetUseArchive())
+        if (pass == ImportPass.Check && job.GetCheckAccounts())
         {
-            archiveColumn = Convert.ToInt32(job.GetArchivePath());
+            archiveColumn = Convert.ToInt32(job.GetAccountColumn());
         }
 
         int filterColumn = 0;
 
-        if (job.GetUseAuthentication())
+        if (job.GetUseFilter())
         {
-            filterColumn = Convert.ToInt32(job.GetPassword());
+            filterColumn = Convert.ToInt32(job.GetFilterColumn());
         }
 
         string code = string.Empty;
@@ -208,12 +208,12 @@ internal sealed partial class SpreadsheetImporter
                 code = CellReader.ReadCellText(workbook, row, codeColumn);
                 name = CellReader.ReadCellText(workbook, row, nameColumn);
 
-                if (pass == ImportPass.Check && job.GetUseArchive())
+                if (pass == ImportPass.Check && job.GetCheckAccounts())
                 {
                     archive = CellReader.ReadCellText(workbook, row, archiveColumn);
                 }
 
-                if (job.GetUseAuthentication() && CellReader.ReadCellText(workbook, row, filterColumn).ToUpper() == job.GetMailHost().ToUpper())
+                if (job.GetUseFilter() && CellReader.ReadCellText(workbook, row, filterColumn).ToUpper() == job.GetFilterValue().ToUpper())
                 {
                     ++row;
                     continue;
@@ -221,7 +221,7 @@ internal sealed partial class SpreadsheetImporter
             }
             catch (Exception ex)
             {
-                this.GetHost().GetLog().WriteEntry(string.Format(ResourceStrings.GetString(1973738035), (object)job.GetTitle(), (object)row.ToString(), (object)ex.Message), LogLevel.Error);
+                this.GetHost().GetLog().WriteEntry(string.Format(ResourceStrings.GetString(1973738035), (object)job.GetFilePath(), (object)row.ToString(), (object)ex.Message), LogLevel.Error);
                 workbook = (FlexCel.XlsAdapter.XlsFile)null;
                 return result;
             }
@@ -232,7 +232,7 @@ internal sealed partial class SpreadsheetImporter
             {
                 ++row;
             }
-            else if (job.GetNotifyOnChange() && !Utilities.DataHelper.IsValid(code))
+            else if (job.GetValidateCodes() && !Utilities.DataHelper.IsValid(code))
             {
                 ++row;
             }
@@ -291,7 +291,7 @@ internal sealed partial class SpreadsheetImporter
             archive = row[ResourceStrings.GetString(1973704195)].ToString();
             code = Utilities.DataHelper.Normalize(code);
 
-            if (!string.IsNullOrEmpty(code) && (!job.GetNotifyOnChange() || Utilities.DataHelper.IsValid(code)))
+            if (!string.IsNullOrEmpty(code) && (!job.GetValidateCodes() || Utilities.DataHelper.IsValid(code)))
             {
                 if (pass == ImportPass.Collect)
                 {
@@ -311,7 +311,7 @@ internal sealed partial class SpreadsheetImporter
     private bool CheckEntry(JobSettings job, string code, string name, string archiveList)
     {
         string key = Utilities.DataHelper.Normalize(code);
-        job.SetRetryCount(job.GetRetryCount() + 1);
+        job.SetCheckedCount(job.GetCheckedCount() + 1);
 
         if (!this.GetStore().GetResults().ContainsKey(key))
         {
@@ -324,7 +324,7 @@ internal sealed partial class SpreadsheetImporter
 
         if (status == ResourceStrings.GetString(1973738397))
         {
-            if (job.GetReplaceExisting())
+            if (job.GetReportNotFound())
             {
                 job.GetLog().AppendLine(string.Format(ResourceStrings.GetString(1973738375), (object)name, (object)code));
             }
@@ -334,10 +334,10 @@ internal sealed partial class SpreadsheetImporter
         if (status == ResourceStrings.GetString(1973738381))
         {
             job.GetLog().AppendLine(string.Format(ResourceStrings.GetString(1973738612), (object)code, (object)name));
-            job.SetIsSuccess(true);
+            job.SetHasFindings(true);
         }
 
-        if (job.GetUseArchive())
+        if (job.GetCheckAccounts())
         {
             string archive = LoadStep.GetField(ResourceStrings.GetString(1973738739), record);
             string item = string.Empty;
@@ -349,7 +349,7 @@ internal sealed partial class SpreadsheetImporter
                 if (!this.IsListed(ref item, archive))
                 {
                     job.GetLog().AppendLine(string.Format(ResourceStrings.GetString(1973738730), (object)code, (object)name, (object)item));
-                    job.SetIsSuccess(true);
+                    job.SetHasFindings(true);
                 }
             }
         }

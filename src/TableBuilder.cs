@@ -98,7 +98,7 @@ internal sealed class TableBuilder
 		bool result = false;
 		string tableDir = string.Empty;
 		string dictPrefix = string.Empty;
-		if (!GetOptions().TryImport(GetOptions().GetSourceFolder(), GetOptions().GetSourceFilter(), false, string.Empty, string.Empty, out dictPrefix, out tableDir))
+		if (!GetOptions().TryImport(GetOptions().GetSourceFolder(), GetOptions().GetUnit(), false, string.Empty, string.Empty, out dictPrefix, out tableDir))
 		{
 			SetErrorMessage(GetOptions().GetErrorMessage());
 			return result;
@@ -141,7 +141,7 @@ internal sealed class TableBuilder
 				val["guid"] = Guid.NewGuid();
 				val["id_cedent"] = TableFieldReader.ReadString(cedentTable, "id_cedent");
 				val["id_number"] = TableFieldReader.ReadString(cedentTable, "numero");
-				if (GetOptions().GetUseArchive())
+				if (GetOptions().GetCheckAccounts())
 				{
 					val["bank_accounts"] = GetBankAccounts();
 				}
@@ -197,19 +197,19 @@ internal sealed class TableBuilder
 		{
 			return result;
 		}
-		if (GetOptions().GetAttachReport())
+		if (GetOptions().GetFilterStatuses())
 		{
 			found = statusCodes.ContainsKey(TableFieldReader.ReadInt(cedentTable, "status"));
-			if (!found && !GetOptions().GetIncludeHeader())
+			if (!found && !GetOptions().GetExcludeStatuses())
 			{
 				return result;
 			}
-			if (found && GetOptions().GetIncludeHeader())
+			if (found && GetOptions().GetExcludeStatuses())
 			{
 				return result;
 			}
 		}
-		if (GetOptions().GetIncludeFooter())
+		if (GetOptions().GetFilterCauses())
 		{
 			found = false;
 			foreach (string item in causes)
@@ -220,11 +220,11 @@ internal sealed class TableBuilder
 					break;
 				}
 			}
-			if (!found && !GetOptions().GetSendSummary())
+			if (!found && !GetOptions().GetExcludeCauses())
 			{
 				return result;
 			}
-			if (found && GetOptions().GetSendSummary())
+			if (found && GetOptions().GetExcludeCauses())
 			{
 				return result;
 			}
@@ -236,15 +236,15 @@ internal sealed class TableBuilder
 	private bool LoadStatusCodes()
 	{
 		statusCodes.Clear();
-		if (!GetOptions().GetAttachReport())
+		if (!GetOptions().GetFilterStatuses())
 		{
 			return true;
 		}
-		if (string.IsNullOrEmpty(GetOptions().GetReportSubject()))
+		if (string.IsNullOrEmpty(GetOptions().GetStatuses()))
 		{
 			return true;
 		}
-		string[] array = GetOptions().GetReportSubject().Split(new string[1] { ";" }, StringSplitOptions.RemoveEmptyEntries);
+		string[] array = GetOptions().GetStatuses().Split(new string[1] { ";" }, StringSplitOptions.RemoveEmptyEntries);
 		foreach (string key in array)
 		{
 			if (causesTable.Seek((object)key) == 7)
@@ -262,15 +262,15 @@ internal sealed class TableBuilder
 	private bool LoadCauses()
 	{
 		causes.Clear();
-		if (!GetOptions().GetIncludeFooter())
+		if (!GetOptions().GetFilterCauses())
 		{
 			return true;
 		}
-		if (string.IsNullOrEmpty(GetOptions().GetSignature()))
+		if (string.IsNullOrEmpty(GetOptions().GetCauses()))
 		{
 			return true;
 		}
-		string[] array = GetOptions().GetSignature().Split(new string[1] { ";" }, StringSplitOptions.RemoveEmptyEntries);
+		string[] array = GetOptions().GetCauses().Split(new string[1] { ";" }, StringSplitOptions.RemoveEmptyEntries);
 		foreach (string item in array)
 		{
 			causes.Add(item);

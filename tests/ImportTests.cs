@@ -27,9 +27,9 @@ public class ImportTests : Sandbox
         AppController app = Start();
         string csv = this.WriteFile("payers.csv", "DIC;Name;Account\nCZ25596641;Zeta Unreliable s.r.o.;\n26168685;Gamma Reliable s.r.o.;999999/0100\n45274649;Delta Reliable a.s.;\n47114983;Unknown Payer;\n");
         JobSettings job = FileJob(app, "Csv", csv, FileKind.Csv, true);
-        job.SetUseArchive(true);
-        job.SetArchivePath("3");
-        job.SetNotifyOnChange(false);     // a header row read as data would show up as a payer not found
+        job.SetCheckAccounts(true);
+        job.SetAccountColumn("3");
+        job.SetValidateCodes(false);     // a header row read as data would show up as a payer not found
         Save(job);
         JobSettings disabled = FileJob(app, "Disabled", csv, FileKind.Csv, true);
         disabled.SetIsEnabled(false);
@@ -45,7 +45,7 @@ public class ImportTests : Sandbox
             S(1973738375, "Unknown Payer", "47114983"),
             S(1973737925, 4),
         }, Lines(JobLog(importer, "Csv")));
-        Assert.True(importer.GetEntries()[0].GetIsSuccess());
+        Assert.True(importer.GetEntries()[0].GetHasFindings());
         Assert.False(app.GetLog().GetHasWarning());
     }
 
@@ -76,19 +76,19 @@ public class ImportTests : Sandbox
         }
         // header row skipped, rows whose column 4 is "skip" skipped, invalid numbers skipped, accounts compared
         JobSettings strict = FileJob(app, "Strict", xlsx, FileKind.Excel, true);
-        strict.SetUseAuthentication(true);
-        strict.SetPassword("4");
-        strict.SetMailHost("skip");
-        strict.SetUseArchive(true);
-        strict.SetArchivePath("3");
+        strict.SetUseFilter(true);
+        strict.SetFilterColumn("4");
+        strict.SetFilterValue("skip");
+        strict.SetCheckAccounts(true);
+        strict.SetAccountColumn("3");
         Save(strict);
         // every row read, invalid numbers asked for, not-found payers not reported
         JobSettings loose = FileJob(app, "Loose", xlsx, FileKind.Excel, false);
-        loose.SetNotifyOnChange(false);
-        loose.SetReplaceExisting(false);
+        loose.SetValidateCodes(false);
+        loose.SetReportNotFound(false);
         Save(loose);
         JobSettings reporting = FileJob(app, "Reporting", xlsx, FileKind.Excel, false);
-        reporting.SetNotifyOnChange(false);
+        reporting.SetValidateCodes(false);
         Save(reporting);
 
         SpreadsheetImporter importer = Import(app);
@@ -119,7 +119,7 @@ public class ImportTests : Sandbox
         AddRecord(job, "Delta", "45274649", string.Empty);
         AddRecord(job, "Nobody", "60193336", string.Empty);
         AddRecord(job, "Broken", "1234", string.Empty);
-        job.SetUseArchive(true);
+        job.SetCheckAccounts(true);
         Save(job);
 
         SpreadsheetImporter importer = Import(app);
@@ -143,13 +143,13 @@ public class ImportTests : Sandbox
             "0|2|555/0300|\n0|2|888 / 0300|\n0|3|999/0100|\n");
         JobSettings job = NewJob(app, "Database", ImportMode.Database);
         job.SetSourceFolder(folder);
-        job.SetSourceFilter("unit1");
-        job.SetAttachReport(true);        // only the statuses of causes ACT and SUS
-        job.SetReportSubject("ACT;SUS");
-        job.SetIncludeFooter(true);       // without the payers frozen for cause C
-        job.SetSignature("C");
-        job.SetSendSummary(true);
-        job.SetUseArchive(true);
+        job.SetUnit("unit1");
+        job.SetFilterStatuses(true);        // only the statuses of causes ACT and SUS
+        job.SetStatuses("ACT;SUS");
+        job.SetFilterCauses(true);       // without the payers frozen for cause C
+        job.SetCauses("C");
+        job.SetExcludeCauses(true);
+        job.SetCheckAccounts(true);
         Save(job);
 
         SpreadsheetImporter importer = Import(app);
@@ -173,7 +173,7 @@ public class ImportTests : Sandbox
         string folder = this.Database("1|25596641|0|\n", string.Empty, string.Empty);
         JobSettings database = NewJob(app, "Bad database", ImportMode.Database);
         database.SetSourceFolder(folder);
-        database.SetSourceFilter("unit1");
+        database.SetUnit("unit1");
         Save(database);
         File.Delete(Path.Combine(folder, "mon2k.exe"));
 

@@ -14,12 +14,12 @@ public class JobTests : Sandbox
     {
         object[] values =
         {
-            job.GetJobName(), job.GetSourceKind(), job.GetIsEnabled(), job.GetDeliveryMode(), job.GetTitle(), job.GetSendCopy(),
-            job.GetDescription(), job.GetLocation(), job.GetUseArchive(), job.GetArchivePath(), job.GetUseAuthentication(),
-            job.GetPassword(), job.GetMailHost(), job.GetSourceFolder(), job.GetSourceFilter(), job.GetAttachReport(),
-            job.GetReportSubject(), job.GetIncludeHeader(), job.GetIncludeFooter(), job.GetSignature(), job.GetSendSummary(),
-            job.GetDeliveryChannel(), job.GetRecipient(), job.GetKeepHistory(), job.GetReplaceExisting(), job.GetNotifyOnChange(),
-            job.GetSkipEmpty(),
+            job.GetJobName(), job.GetSourceKind(), job.GetIsEnabled(), job.GetFileFormat(), job.GetFilePath(), job.GetHasHeader(),
+            job.GetCodeColumn(), job.GetNameColumn(), job.GetCheckAccounts(), job.GetAccountColumn(), job.GetUseFilter(),
+            job.GetFilterColumn(), job.GetFilterValue(), job.GetSourceFolder(), job.GetUnit(), job.GetFilterStatuses(),
+            job.GetStatuses(), job.GetExcludeStatuses(), job.GetFilterCauses(), job.GetCauses(), job.GetExcludeCauses(),
+            job.GetDeliveryChannel(), job.GetRecipient(), job.GetMailAlways(), job.GetReportNotFound(), job.GetValidateCodes(),
+            job.GetSkipResultWindow(),
         };
         IEnumerable<string> records = job.GetRecordTable().Rows.Cast<DataRow>().Select(row => string.Join("|", row.ItemArray));
         return string.Join(";", values) + "\n" + string.Join("\n", records);
@@ -31,13 +31,13 @@ public class JobTests : Sandbox
         AppController app = Start();
         JobSettings database = NewJob(app, "C database", ImportMode.Database);
         database.SetSourceFolder(this.Database(string.Empty, string.Empty, string.Empty));
-        database.SetSourceFilter("unit1");
-        database.SetAttachReport(true);
-        database.SetReportSubject("ACT;SUS");
-        database.SetIncludeHeader(true);
-        database.SetIncludeFooter(true);
-        database.SetSignature("B");
-        database.SetSendSummary(true);
+        database.SetUnit("unit1");
+        database.SetFilterStatuses(true);
+        database.SetStatuses("ACT;SUS");
+        database.SetExcludeStatuses(true);
+        database.SetFilterCauses(true);
+        database.SetCauses("B");
+        database.SetExcludeCauses(true);
         database.SetDeliveryChannel(DeliveryChannel.邮件);
         database.SetRecipient("boss@example.com");
 
@@ -45,20 +45,20 @@ public class JobTests : Sandbox
         AddRecord(records, "Zeta", "25596641", string.Empty);
         AddRecord(records, "Beta", "27082440", "555/0300;777/0300");
         AddRecord(records, "Gamma", "26168685", "19-2000145399/0800");
-        records.SetNotifyOnChange(false);
-        records.SetReplaceExisting(false);
-        records.SetSkipEmpty(false);
+        records.SetValidateCodes(false);
+        records.SetReportNotFound(false);
+        records.SetSkipResultWindow(false);
 
         JobSettings file = FileJob(app, "B file", "/data/payers.csv", FileKind.Csv, false);
         file.SetIsEnabled(false);
-        file.SetUseArchive(true);
-        file.SetArchivePath("3");
-        file.SetUseAuthentication(true);
-        file.SetPassword("4");
-        file.SetMailHost("closed");
+        file.SetCheckAccounts(true);
+        file.SetAccountColumn("3");
+        file.SetUseFilter(true);
+        file.SetFilterColumn("4");
+        file.SetFilterValue("closed");
         file.SetDeliveryChannel(DeliveryChannel.邮件);
         file.SetRecipient("clerk@example.com");
-        file.SetKeepHistory(false);
+        file.SetMailAlways(false);
 
         foreach (JobSettings job in new[] { database, records, file })
         {
@@ -110,15 +110,15 @@ public class JobTests : Sandbox
         var cases = new List<Tuple<Action<JobSettings>, int>>
         {
             Tuple.Create<Action<JobSettings>, int>(j => j.SetJobName(string.Empty), 1973695770),
-            Tuple.Create<Action<JobSettings>, int>(j => j.SetTitle(string.Empty), 1973695800),
-            Tuple.Create<Action<JobSettings>, int>(j => j.SetDescription(string.Empty), 1973695969),
-            Tuple.Create<Action<JobSettings>, int>(j => j.SetLocation(string.Empty), 1973695910),
-            Tuple.Create<Action<JobSettings>, int>(j => j.SetUseArchive(true), 1973696001),
-            Tuple.Create<Action<JobSettings>, int>(j => j.SetUseAuthentication(true), 1973696238),
-            Tuple.Create<Action<JobSettings>, int>(j => j.SetDescription("A"), 1973696351),
-            Tuple.Create<Action<JobSettings>, int>(j => j.SetLocation("B"), 1973696260),
-            Tuple.Create<Action<JobSettings>, int>(j => { j.SetUseArchive(true); j.SetArchivePath("C"); }, 1973696415),
-            Tuple.Create<Action<JobSettings>, int>(j => { j.SetUseAuthentication(true); j.SetPassword("D"); }, 1973692524),
+            Tuple.Create<Action<JobSettings>, int>(j => j.SetFilePath(string.Empty), 1973695800),
+            Tuple.Create<Action<JobSettings>, int>(j => j.SetCodeColumn(string.Empty), 1973695969),
+            Tuple.Create<Action<JobSettings>, int>(j => j.SetNameColumn(string.Empty), 1973695910),
+            Tuple.Create<Action<JobSettings>, int>(j => j.SetCheckAccounts(true), 1973696001),
+            Tuple.Create<Action<JobSettings>, int>(j => j.SetUseFilter(true), 1973696238),
+            Tuple.Create<Action<JobSettings>, int>(j => j.SetCodeColumn("A"), 1973696351),
+            Tuple.Create<Action<JobSettings>, int>(j => j.SetNameColumn("B"), 1973696260),
+            Tuple.Create<Action<JobSettings>, int>(j => { j.SetCheckAccounts(true); j.SetAccountColumn("C"); }, 1973696415),
+            Tuple.Create<Action<JobSettings>, int>(j => { j.SetUseFilter(true); j.SetFilterColumn("D"); }, 1973692524),
             Tuple.Create<Action<JobSettings>, int>(j => j.SetSourceKind(ImportMode.Database), 1973692621),
             Tuple.Create<Action<JobSettings>, int>(j => { j.SetSourceKind(ImportMode.Database); j.SetSourceFolder(this.Root); }, 1973692580),
             Tuple.Create<Action<JobSettings>, int>(j => { j.SetSourceKind(ImportMode.Database); j.SetSourceFolder(folder); }, 1973692731),

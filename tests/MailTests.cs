@@ -24,7 +24,7 @@ public class MailTests : Sandbox
             AddRecord(quiet, "Delta", "45274649", string.Empty);
             quiet.SetDeliveryChannel(DeliveryChannel.邮件);
             quiet.SetRecipient("quiet@example.com");
-            quiet.SetKeepHistory(false);
+            quiet.SetMailAlways(false);
             Save(quiet);
             JobSettings anyway = NewJob(app, "Anyway", ImportMode.Table);
             AddRecord(anyway, "Delta", "45274649", string.Empty);
@@ -89,7 +89,7 @@ public class MailTests : Sandbox
         JobSettings job = NewJob(app, "Warn", ImportMode.Table);
         job.SetDeliveryChannel(DeliveryChannel.邮件);
         job.SetRecipient("boss@example.com");
-        job.SetIsSuccess(true);
+        job.SetHasFindings(true);
 
         Assert.True(new MailNotifier(app, job).SendNotification());
 

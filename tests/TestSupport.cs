@@ -129,11 +129,11 @@ public abstract class Sandbox : IDisposable
     internal static JobSettings FileJob(AppController app, string name, string path, FileKind kind, bool headerRow)
     {
         JobSettings job = NewJob(app, name, ImportMode.File);
-        job.SetTitle(path);
-        job.SetDeliveryMode(kind);
-        job.SetSendCopy(headerRow);
-        job.SetDescription("1");
-        job.SetLocation("2");
+        job.SetFilePath(path);
+        job.SetFileFormat(kind);
+        job.SetHasHeader(headerRow);
+        job.SetCodeColumn("1");
+        job.SetNameColumn("2");
         return job;
     }
 
