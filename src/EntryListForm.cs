@@ -89,29 +89,29 @@ internal sealed class EntryListForm : System.Windows.Forms.Form
 		entryGrid.dgwMain.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(OnGridCellDoubleClick);
 		entryGrid.dgwMain.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(PaintGridCell);
 		entryGrid.dgwMain.DataSource = GetModel().GetBindings();
-		GetModel().GetProfile().SetToolbar(ToolbarMode.None);
+		GetModel().GetContext().SetToolbar(ToolbarMode.None);
 		UpdateLicenseInfo();
 		UpdateControls();
 	}
 
 	private void UpdateLicenseInfo()
 	{
-		if (GetModel().GetProfile().GetLicenseType() == LicenseType.Full)
+		if (GetModel().GetContext().GetLicenseType() == LicenseType.Full)
 		{
 			trialPanel.Visible = false;
 			System.DateTime now = System.DateTime.Now;
-			if (now.Date > GetModel().GetProfile().GetLicenseExpiry())
+			if (now.Date > GetModel().GetContext().GetLicenseExpiry())
 			{
-				licenseButton.Text = string.Format(ResourceStrings.GetString(1973694457), System.Environment.NewLine, GetModel().GetProfile().GetLicenseeName(), System.Environment.NewLine, GetModel().GetProfile().GetLicenseExpiry().ToString(ResourceStrings.GetString(1973701500)));
+				licenseButton.Text = string.Format(ResourceStrings.GetString(1973694457), System.Environment.NewLine, GetModel().GetContext().GetLicenseeName(), System.Environment.NewLine, GetModel().GetContext().GetLicenseExpiry().ToString(ResourceStrings.GetString(1973701500)));
 			}
 			else
 			{
-				licenseButton.Text = string.Format(ResourceStrings.GetString(1973690484), System.Environment.NewLine, GetModel().GetProfile().GetLicenseeName(), System.Environment.NewLine, GetModel().GetProfile().GetLicenseExpiry().ToString(ResourceStrings.GetString(1973701500)));
+				licenseButton.Text = string.Format(ResourceStrings.GetString(1973690484), System.Environment.NewLine, GetModel().GetContext().GetLicenseeName(), System.Environment.NewLine, GetModel().GetContext().GetLicenseExpiry().ToString(ResourceStrings.GetString(1973701500)));
 			}
 		}
 		else
 		{
-			daysLabel.Text = GetModel().GetProfile().GetTrialDaysLeft().ToString();
+			daysLabel.Text = GetModel().GetContext().GetTrialDaysLeft().ToString();
 			trialPanel.Visible = true;
 			licenseButton.Text = ResourceStrings.GetString(1973690527);
 		}
@@ -157,7 +157,7 @@ internal sealed class EntryListForm : System.Windows.Forms.Form
 	private void AddEntry()
 	{
 		base.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-		JobSettings job = new JobSettings(GetModel().GetProfile());
+		JobSettings job = new JobSettings(GetModel().GetContext());
 		if (job.EditSettings())
 		{
 			GetModel().LoadEntries(job.GetJobId());
@@ -187,7 +187,7 @@ internal sealed class EntryListForm : System.Windows.Forms.Form
 	{
 		base.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 		System.Data.DataRow row = ((System.Data.DataRowView)GetModel().GetBindings().Current).Row;
-		JobSettings job = new JobSettings(GetModel().GetProfile());
+		JobSettings job = new JobSettings(GetModel().GetContext());
 		if (job.LoadAndEdit((System.Guid)row[ResourceStrings.GetString(1973704303)]))
 		{
 			GetModel().LoadEntries(job.GetJobId());
@@ -204,22 +204,22 @@ internal sealed class EntryListForm : System.Windows.Forms.Form
 	private void DeleteEntry()
 	{
 		System.Data.DataRow row = ((System.Data.DataRowView)GetModel().GetBindings().Current).Row;
-		if (GetModel().GetProfile().ShowMessage(string.Format(ResourceStrings.GetString(1973690543), row[ResourceStrings.GetString(1973694408)].ToString()), ResourceStrings.GetString(1973709286), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) != System.Windows.Forms.DialogResult.Yes)
+		if (GetModel().GetContext().ShowMessage(string.Format(ResourceStrings.GetString(1973690543), row[ResourceStrings.GetString(1973694408)].ToString()), ResourceStrings.GetString(1973709286), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) != System.Windows.Forms.DialogResult.Yes)
 		{
 			return;
 		}
 		base.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-		JobSettings job = new JobSettings(GetModel().GetProfile());
+		JobSettings job = new JobSettings(GetModel().GetContext());
 		if (!job.LoadState((System.Guid)row[ResourceStrings.GetString(1973704303)]))
 		{
 			base.Cursor = System.Windows.Forms.Cursors.Default;
-			GetModel().GetProfile().ShowError(string.Format(ResourceStrings.GetString(1973695200), job.GetErrorMessage()));
+			GetModel().GetContext().ShowError(string.Format(ResourceStrings.GetString(1973695200), job.GetErrorMessage()));
 			return;
 		}
 		if (!job.DeleteFiles())
 		{
 			base.Cursor = System.Windows.Forms.Cursors.Default;
-			GetModel().GetProfile().ShowError(string.Format(ResourceStrings.GetString(1973690747), job.GetErrorMessage()));
+			GetModel().GetContext().ShowError(string.Format(ResourceStrings.GetString(1973690747), job.GetErrorMessage()));
 			return;
 		}
 		GetModel().GetBindings().RemoveCurrent();
@@ -241,7 +241,7 @@ internal sealed class EntryListForm : System.Windows.Forms.Form
 
 	private void ShowLicense()
 	{
-		new LicenseManager(GetModel().GetProfile()).ShowLicenseDialog();
+		new LicenseManager(GetModel().GetContext()).ShowLicenseDialog();
 		UpdateLicenseInfo();
 	}
 
@@ -252,8 +252,8 @@ internal sealed class EntryListForm : System.Windows.Forms.Form
 
 	private void RequestRegistration()
 	{
-		GetModel().GetProfile().GetSettings().SetShowOverview(true);
-		GetModel().GetProfile().GetSettings().SaveSettings();
+		GetModel().GetContext().GetSettings().SetShowOverview(true);
+		GetModel().GetContext().GetSettings().SaveSettings();
 		GetModel().RaiseChanged();
 	}
 

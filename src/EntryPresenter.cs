@@ -4,15 +4,15 @@ internal sealed class EntryPresenter
 
 	private System.EventHandler changed;
 
-	private AppController profile;
+	private AppController context;
 
 	private System.Windows.Forms.BindingSource bindings;
 
 	private string dataFolder;
 
-	public EntryPresenter(AppController profile)
+	public EntryPresenter(AppController context)
 	{
-		SetProfile(profile);
+		SetContext(context);
 		InitializeTable();
 	}
 
@@ -42,14 +42,14 @@ internal sealed class EntryPresenter
 		while (eventHandler != eventHandler2);
 	}
 
-	public AppController GetProfile()
+	public AppController GetContext()
 	{
-		return profile;
+		return context;
 	}
 
-	public void SetProfile(AppController value)
+	public void SetContext(AppController value)
 	{
-		profile = value;
+		context = value;
 	}
 
 	public System.Windows.Forms.BindingSource GetBindings()
@@ -90,7 +90,7 @@ internal sealed class EntryPresenter
 	{
 		System.Data.DataTable table = GetBindings().DataSource as System.Data.DataTable;
 		table.Clear();
-		string[] files = System.IO.Directory.GetFiles(GetProfile().GetJobsFolder(), ResourceStrings.GetString(1973692149));
+		string[] files = System.IO.Directory.GetFiles(GetContext().GetJobsFolder(), ResourceStrings.GetString(1973692149));
 		for (int i = 0; i < files.Length; i++)
 		{
 			string text = Utilities.DataHelper.GetBaseName(files[i]).ToLower();

@@ -16,15 +16,15 @@ internal sealed class MailNotifier
 	/// <summary>
 	/// 任务业务实例
 	/// </summary>
-	private JobSettings _settings;
+	private JobSettings _job;
 	#endregion
 
 	#region app\gui\程序服务提供者
 
-	public MailNotifier(AppController context, JobSettings settings)
+	public MailNotifier(AppController context, JobSettings job)
 	{
 		SetContext(context);
-		SetSettings(settings);
+		SetJob(job);
 		InitializeSettings();
 	}
 
@@ -49,17 +49,17 @@ internal sealed class MailNotifier
 	/// <summary>
 	/// 任务业务实例
 	/// </summary>
-	public JobSettings GetSettings()
+	public JobSettings GetJob()
 	{
-		return _settings;
+		return _job;
 	}
 
 	/// <summary>
 	/// 任务业务实例
 	/// </summary>
-	public void SetSettings(JobSettings value)
+	public void SetJob(JobSettings value)
 	{
-		_settings = value;
+		_job = value;
 	}
 	#endregion
 
@@ -94,11 +94,11 @@ internal sealed class MailNotifier
 	/// </summary>
 	public bool SendNotification()
 	{
-		if (GetSettings().GetDeliveryChannel() != DeliveryChannel.邮件)
+		if (GetJob().GetDeliveryChannel() != DeliveryChannel.邮件)
 		{
 			return true;
 		}
-		if (!GetSettings().GetHasFindings() && !GetSettings().GetMailAlways())
+		if (!GetJob().GetHasFindings() && !GetJob().GetMailAlways())
 		{
 			return true;
 		}
@@ -112,7 +112,7 @@ internal sealed class MailNotifier
 		sender.SetPassword(GetContext().GetSettings().GetPassword());
 		sender.SetSecurityMode(GetContext().GetSettings().GetSecurityMode());
 		sender.SetAcceptAnyCertificate(GetContext().GetSettings().GetAcceptAnyCertificate());
-		sender.SetToAddresses(GetSettings().GetRecipient());
+		sender.SetToAddresses(GetJob().GetRecipient());
 		sender.SetSubject(BuildSubject());
 		sender.SetBody(BuildBody());
 		if (!sender.Send2())
@@ -125,7 +125,7 @@ internal sealed class MailNotifier
 	/// <summary>
 	/// 弹出参数设置的界面,在其中新增/修改一条记录
 	/// </summary>
-	public bool EditNotification()
+	public bool ShowResult()
 	{
 		var result = false;
 		using (var form = new MainForm2())
@@ -155,10 +155,10 @@ internal sealed class MailNotifier
 	private string BuildSubject()
 	{
 		var subject = string.Empty;
-		if (GetSettings().GetHasFindings())
+		if (GetJob().GetHasFindings())
 		{
 			subject = ResourceStrings.GetString(1973694072);
-			if (GetSettings().GetCheckAccounts())
+			if (GetJob().GetCheckAccounts())
 			{
 				subject += ResourceStrings.GetString(1973693527);
 			}
@@ -176,21 +176,21 @@ internal sealed class MailNotifier
 	private string BuildBody()
 	{
 		var body = string.Empty;
-		if (GetSettings().GetHasFindings())
+		if (GetJob().GetHasFindings())
 		{
-			body = GetSettings().GetLog().ToString();
+			body = GetJob().GetLog().ToString();
 		}
 		else
 		{
 			body = ResourceStrings.GetString(1973694194);
-			if (GetSettings().GetCheckAccounts())
+			if (GetJob().GetCheckAccounts())
 			{
 				body += ResourceStrings.GetString(1973693527);
 			}
 			body += ResourceStrings.GetString(1973705312);
-			body = body + Environment.NewLine + Environment.NewLine + GetSettings().GetLog().ToString();
+			body = body + Environment.NewLine + Environment.NewLine + GetJob().GetLog().ToString();
 		}
-		body += string.Format(ResourceStrings.GetString(1973694293), Environment.NewLine + Environment.NewLine, GetSettings().GetJobName(), DateTime.Now.ToString());
+		body += string.Format(ResourceStrings.GetString(1973694293), Environment.NewLine + Environment.NewLine, GetJob().GetJobName(), DateTime.Now.ToString());
 		return body;
 	}
 	#endregion

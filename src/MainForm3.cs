@@ -230,7 +230,7 @@ internal sealed partial class MainForm3 : Form
                         if (GetSession().IsInteractive())
                         {
                             MailNotifier notifier = new MailNotifier(GetSession(), job);
-                            notifier.EditNotification();
+                            notifier.ShowResult();
                         }
                     }
                 }

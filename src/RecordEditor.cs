@@ -4,22 +4,22 @@ using System.Windows.Forms;
 
 internal sealed class RecordEditor
 {
-    private AppController _log = null;
+    private AppController _context = null;
     private DataRow _row = null;
 
     private Guid _c_id = Guid.Empty;
-    private string _c_key = null;
-    private string _c_label = null;
-    private string _c_category = null;
+    private string _c_payer_name = null;
+    private string _c_vat_number = null;
+    private string _c_bank_accounts = null;
     private string _c_remark = null;
-    private bool _c_is_locked = false;
+    private bool _c_accounts_enabled = false;
     private string _c_error_text = null;
     private bool _c_is_new = false;
 
-    public AppController Log
+    public AppController Context
     {
-        get { return _log; }
-        set { _log = value; }
+        get { return _context; }
+        set { _context = value; }
     }
 
     public DataRow Row
@@ -34,22 +34,22 @@ internal sealed class RecordEditor
         set { _c_id = value; }
     }
 
-    public string Key
+    public string PayerName
     {
-        get { return _c_key; }
-        set { _c_key = value; }
+        get { return _c_payer_name; }
+        set { _c_payer_name = value; }
     }
 
-    public string Label
+    public string VatNumber
     {
-        get { return _c_label; }
-        set { _c_label = value; }
+        get { return _c_vat_number; }
+        set { _c_vat_number = value; }
     }
 
-    public string Category
+    public string BankAccounts
     {
-        get { return _c_category; }
-        set { _c_category = value; }
+        get { return _c_bank_accounts; }
+        set { _c_bank_accounts = value; }
     }
 
     public string Remark
@@ -58,10 +58,10 @@ internal sealed class RecordEditor
         set { _c_remark = value; }
     }
 
-    public bool IsLocked
+    public bool AccountsEnabled
     {
-        get { return _c_is_locked; }
-        set { _c_is_locked = value; }
+        get { return _c_accounts_enabled; }
+        set { _c_accounts_enabled = value; }
     }
 
     public string ErrorText
@@ -79,9 +79,9 @@ internal sealed class RecordEditor
     public bool LoadFromRow()
     {
         Id = (Guid)(Row[ResourceStrings.GetString(1973704303)]);
-        Key = Row[ResourceStrings.GetString(1973704294)].ToString();
-        Label = Row[ResourceStrings.GetString(1973704201)].ToString();
-        Category = Row[ResourceStrings.GetString(1973704195)].ToString();
+        PayerName = Row[ResourceStrings.GetString(1973704294)].ToString();
+        VatNumber = Row[ResourceStrings.GetString(1973704201)].ToString();
+        BankAccounts = Row[ResourceStrings.GetString(1973704195)].ToString();
         Remark = Row[ResourceStrings.GetString(1973704244)].ToString();
         IsNew = false;
         return true;
@@ -99,9 +99,9 @@ internal sealed class RecordEditor
             Row.BeginEdit();
         }
         Row[ResourceStrings.GetString(1973704303)] = Id;
-        Row[ResourceStrings.GetString(1973704294)] = Key;
-        Row[ResourceStrings.GetString(1973704201)] = Label;
-        Row[ResourceStrings.GetString(1973704195)] = Category;
+        Row[ResourceStrings.GetString(1973704294)] = PayerName;
+        Row[ResourceStrings.GetString(1973704201)] = VatNumber;
+        Row[ResourceStrings.GetString(1973704195)] = BankAccounts;
         Row[ResourceStrings.GetString(1973704244)] = Remark;
 
         if (!IsNew)
@@ -127,7 +127,7 @@ internal sealed class RecordEditor
         bool RetValue = false;
         if (!LoadFromRow())
         {
-            Log.ShowError(string.Format(ResourceStrings.GetString(1973704229), ErrorText));
+            Context.ShowError(string.Format(ResourceStrings.GetString(1973704229), ErrorText));
             return RetValue;
         }
         RetValue = ShowEditor();
@@ -139,7 +139,7 @@ internal sealed class RecordEditor
         bool RetValue = false;
         using (SettingsForm frm = new SettingsForm())
         {
-            frm.SetSettings(this);
+            frm.SetEditor(this);
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 RetValue = true;
@@ -152,13 +152,13 @@ internal sealed class RecordEditor
     {
         bool RetValue = false;
 
-        if (string.IsNullOrEmpty(Key))
+        if (string.IsNullOrEmpty(PayerName))
         {
             ErrorText = ResourceStrings.GetString(1973704328);
             return RetValue;
         }
 
-        if (string.IsNullOrEmpty(Label))
+        if (string.IsNullOrEmpty(VatNumber))
         {
             ErrorText = ResourceStrings.GetString(1973704374);
             return RetValue;
@@ -173,9 +173,9 @@ internal sealed class RecordEditor
     {
         IsNew = true;
         Id = Guid.NewGuid();
-        Key = string.Empty;
-        Label = string.Empty;
-        Category = string.Empty;
+        PayerName = string.Empty;
+        VatNumber = string.Empty;
+        BankAccounts = string.Empty;
         Remark = string.Empty;
     }
 }

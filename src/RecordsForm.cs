@@ -263,8 +263,8 @@ internal sealed partial class RecordsForm : Form
 
     private RecordEditor CreateEditor(DataRow row) {
         RecordEditor editor = new RecordEditor();
-        editor.Log = this.GetPresenter().GetContext();
-        editor.IsLocked = true;
+        editor.Context = this.GetPresenter().GetContext();
+        editor.AccountsEnabled = true;
         editor.Row = row;
         return editor;
     }

@@ -18,12 +18,12 @@ internal sealed class SettingsForm : Form
     private TabHost tabHost;
     private TabPage mainTabPage;
     private BannerLabel headerBanner;
-    private Label captionLabel;
-    private TextBox captionTextBox;
-    private Label keyLabel;
-    private TextBox keyTextBox;
-    private Label categoryLabel;
-    private TextBox categoryTextBox;
+    private Label vatNumberLabel;
+    private TextBox vatNumberTextBox;
+    private Label payerNameLabel;
+    private TextBox payerNameTextBox;
+    private Label bankAccountsLabel;
+    private TextBox bankAccountsTextBox;
     private PictureBox iconPictureBox;
     private Label remarkLabel;
     private TextBox remarkTextBox;
@@ -33,11 +33,11 @@ internal sealed class SettingsForm : Form
         this.InitializeComponent();
     }
 
-    public RecordEditor GetSettings() {
+    public RecordEditor GetEditor() {
         return this.editor;
     }
 
-    public void SetSettings(RecordEditor state) {
+    public void SetEditor(RecordEditor state) {
         this.editor = state;
     }
 
@@ -46,19 +46,19 @@ internal sealed class SettingsForm : Form
     }
 
     private void LoadFields() {
-        this.keyTextBox.Text = this.GetSettings().Key;
-        this.captionTextBox.Text = this.GetSettings().Label;
-        this.categoryTextBox.Text = this.GetSettings().Category;
-        this.remarkTextBox.Text = this.GetSettings().Remark;
-        this.categoryLabel.Enabled = this.GetSettings().IsLocked;
-        this.categoryTextBox.Enabled = this.GetSettings().IsLocked;
+        this.payerNameTextBox.Text = this.GetEditor().PayerName;
+        this.vatNumberTextBox.Text = this.GetEditor().VatNumber;
+        this.bankAccountsTextBox.Text = this.GetEditor().BankAccounts;
+        this.remarkTextBox.Text = this.GetEditor().Remark;
+        this.bankAccountsLabel.Enabled = this.GetEditor().AccountsEnabled;
+        this.bankAccountsTextBox.Enabled = this.GetEditor().AccountsEnabled;
     }
 
     private bool StoreFields() {
-        this.GetSettings().Key = this.keyTextBox.Text;
-        this.GetSettings().Label = this.captionTextBox.Text;
-        this.GetSettings().Category = this.categoryTextBox.Text;
-        this.GetSettings().Remark = this.remarkTextBox.Text;
+        this.GetEditor().PayerName = this.payerNameTextBox.Text;
+        this.GetEditor().VatNumber = this.vatNumberTextBox.Text;
+        this.GetEditor().BankAccounts = this.bankAccountsTextBox.Text;
+        this.GetEditor().Remark = this.remarkTextBox.Text;
         return true;
     }
 
@@ -69,12 +69,12 @@ internal sealed class SettingsForm : Form
     private void Accept() {
         if (this.StoreFields()) {
             this.Cursor = Cursors.WaitCursor;
-            if (this.GetSettings().SaveToRow()) {
+            if (this.GetEditor().SaveToRow()) {
                 this.Cursor = Cursors.Default;
                 DialogResult = DialogResult.OK;
             } else {
                 this.Cursor = Cursors.Default;
-                this.GetSettings().Log.ShowError(string.Format(ResourceStrings.GetString(1973703741), this.GetSettings().ErrorText));
+                this.GetEditor().Context.ShowError(string.Format(ResourceStrings.GetString(1973703741), this.GetEditor().ErrorText));
             }
         }
     }
@@ -98,7 +98,7 @@ internal sealed class SettingsForm : Form
 
     private void SettingsForm_Shown(object sender, EventArgs e) {
         try {
-            this.keyTextBox.Focus();
+            this.payerNameTextBox.Focus();
         } catch {
         }
     }
@@ -121,12 +121,12 @@ internal sealed class SettingsForm : Form
         this.remarkLabel = new Label();
         this.remarkTextBox = new TextBox();
         this.iconPictureBox = new PictureBox();
-        this.categoryLabel = new Label();
-        this.categoryTextBox = new TextBox();
-        this.captionLabel = new Label();
-        this.captionTextBox = new TextBox();
-        this.keyLabel = new Label();
-        this.keyTextBox = new TextBox();
+        this.bankAccountsLabel = new Label();
+        this.bankAccountsTextBox = new TextBox();
+        this.vatNumberLabel = new Label();
+        this.vatNumberTextBox = new TextBox();
+        this.payerNameLabel = new Label();
+        this.payerNameTextBox = new TextBox();
         this.headerBanner = new BannerLabel();
         this.toolStrip.SuspendLayout();
         this.tabHost.SuspendLayout();
@@ -169,12 +169,12 @@ internal sealed class SettingsForm : Form
         this.mainTabPage.Controls.Add(this.remarkLabel);
         this.mainTabPage.Controls.Add(this.remarkTextBox);
         this.mainTabPage.Controls.Add(this.iconPictureBox);
-        this.mainTabPage.Controls.Add(this.categoryLabel);
-        this.mainTabPage.Controls.Add(this.categoryTextBox);
-        this.mainTabPage.Controls.Add(this.captionLabel);
-        this.mainTabPage.Controls.Add(this.captionTextBox);
-        this.mainTabPage.Controls.Add(this.keyLabel);
-        this.mainTabPage.Controls.Add(this.keyTextBox);
+        this.mainTabPage.Controls.Add(this.bankAccountsLabel);
+        this.mainTabPage.Controls.Add(this.bankAccountsTextBox);
+        this.mainTabPage.Controls.Add(this.vatNumberLabel);
+        this.mainTabPage.Controls.Add(this.vatNumberTextBox);
+        this.mainTabPage.Controls.Add(this.payerNameLabel);
+        this.mainTabPage.Controls.Add(this.payerNameTextBox);
         this.mainTabPage.Controls.Add(this.headerBanner);
         this.mainTabPage.Location = new Point(4, 5);
         this.mainTabPage.Name = ResourceStrings.GetString(1973703931);
@@ -204,42 +204,42 @@ internal sealed class SettingsForm : Form
         this.iconPictureBox.SizeMode = PictureBoxSizeMode.AutoSize;
         this.iconPictureBox.TabIndex = 20;
         this.iconPictureBox.TabStop = false;
-        // categoryLabel
-        this.categoryLabel.AutoSize = true;
-        this.categoryLabel.Location = new Point(52, 108);
-        this.categoryLabel.Name = ResourceStrings.GetString(1973704011);
-        this.categoryLabel.Size = new Size(350, 13);
-        this.categoryLabel.TabIndex = 12;
-        this.categoryLabel.Text = ResourceStrings.GetString(1973704049);
-        // categoryTextBox
-        this.categoryTextBox.Location = new Point(52, 124);
-        this.categoryTextBox.Name = ResourceStrings.GetString(1973704160);
-        this.categoryTextBox.Size = new Size(368, 20);
-        this.categoryTextBox.TabIndex = 11;
-        // captionLabel
-        this.captionLabel.AutoSize = true;
-        this.captionLabel.Location = new Point(52, 68);
-        this.captionLabel.Name = ResourceStrings.GetString(1973704087);
-        this.captionLabel.Size = new Size(25, 13);
-        this.captionLabel.TabIndex = 10;
-        this.captionLabel.Text = ResourceStrings.GetString(1973706659);
-        // captionTextBox
-        this.captionTextBox.Location = new Point(52, 84);
-        this.captionTextBox.Name = ResourceStrings.GetString(1973704066);
-        this.captionTextBox.Size = new Size(167, 20);
-        this.captionTextBox.TabIndex = 9;
-        // keyLabel
-        this.keyLabel.AutoSize = true;
-        this.keyLabel.Location = new Point(52, 28);
-        this.keyLabel.Name = ResourceStrings.GetString(1973704126);
-        this.keyLabel.Size = new Size(62, 13);
-        this.keyLabel.TabIndex = 8;
-        this.keyLabel.Text = ResourceStrings.GetString(1973706628);
-        // keyTextBox
-        this.keyTextBox.Location = new Point(52, 44);
-        this.keyTextBox.Name = ResourceStrings.GetString(1973704098);
-        this.keyTextBox.Size = new Size(368, 20);
-        this.keyTextBox.TabIndex = 7;
+        // bankAccountsLabel
+        this.bankAccountsLabel.AutoSize = true;
+        this.bankAccountsLabel.Location = new Point(52, 108);
+        this.bankAccountsLabel.Name = ResourceStrings.GetString(1973704011);
+        this.bankAccountsLabel.Size = new Size(350, 13);
+        this.bankAccountsLabel.TabIndex = 12;
+        this.bankAccountsLabel.Text = ResourceStrings.GetString(1973704049);
+        // bankAccountsTextBox
+        this.bankAccountsTextBox.Location = new Point(52, 124);
+        this.bankAccountsTextBox.Name = ResourceStrings.GetString(1973704160);
+        this.bankAccountsTextBox.Size = new Size(368, 20);
+        this.bankAccountsTextBox.TabIndex = 11;
+        // vatNumberLabel
+        this.vatNumberLabel.AutoSize = true;
+        this.vatNumberLabel.Location = new Point(52, 68);
+        this.vatNumberLabel.Name = ResourceStrings.GetString(1973704087);
+        this.vatNumberLabel.Size = new Size(25, 13);
+        this.vatNumberLabel.TabIndex = 10;
+        this.vatNumberLabel.Text = ResourceStrings.GetString(1973706659);
+        // vatNumberTextBox
+        this.vatNumberTextBox.Location = new Point(52, 84);
+        this.vatNumberTextBox.Name = ResourceStrings.GetString(1973704066);
+        this.vatNumberTextBox.Size = new Size(167, 20);
+        this.vatNumberTextBox.TabIndex = 9;
+        // payerNameLabel
+        this.payerNameLabel.AutoSize = true;
+        this.payerNameLabel.Location = new Point(52, 28);
+        this.payerNameLabel.Name = ResourceStrings.GetString(1973704126);
+        this.payerNameLabel.Size = new Size(62, 13);
+        this.payerNameLabel.TabIndex = 8;
+        this.payerNameLabel.Text = ResourceStrings.GetString(1973706628);
+        // payerNameTextBox
+        this.payerNameTextBox.Location = new Point(52, 44);
+        this.payerNameTextBox.Name = ResourceStrings.GetString(1973704098);
+        this.payerNameTextBox.Size = new Size(368, 20);
+        this.payerNameTextBox.TabIndex = 7;
         // headerBanner
         this.headerBanner.BackColor = Color.Transparent;
         this.headerBanner.SetLineColor(Color.SteelBlue);

@@ -5,16 +5,16 @@ using System.Data;
 internal sealed partial class SpreadsheetImporter
 {
     private AppController       host;
-    private EntryPresenter      settings;
-    private LoadStep            store;
+    private EntryPresenter      presenter;
+    private LoadStep            loadStep;
     private List<JobSettings>   entries;
     private List<string>        codes = new List<string>();
 
-    public SpreadsheetImporter(AppController host, EntryPresenter settings, LoadStep store)
+    public SpreadsheetImporter(AppController host, EntryPresenter presenter, LoadStep loadStep)
     {
         this.SetHost(host);
-        this.SetSettings(settings);
-        this.SetStore(store);
+        this.SetPresenter(presenter);
+        this.SetLoadStep(loadStep);
         this.SetEntries(new List<JobSettings>());
     }
 
@@ -25,18 +25,18 @@ internal sealed partial class SpreadsheetImporter
         this.host = value;
     }
 
-    public EntryPresenter GetSettings() => this.settings;
+    public EntryPresenter GetPresenter() => this.presenter;
 
-    public void SetSettings(EntryPresenter value)
+    public void SetPresenter(EntryPresenter value)
     {
-        this.settings = value;
+        this.presenter = value;
     }
 
-    public LoadStep GetStore() => this.store;
+    public LoadStep GetLoadStep() => this.loadStep;
 
-    public void SetStore(LoadStep value)
+    public void SetLoadStep(LoadStep value)
     {
-        this.store = value;
+        this.loadStep = value;
     }
 
     public List<JobSettings> GetEntries() => this.entries;
@@ -55,7 +55,7 @@ internal sealed partial class SpreadsheetImporter
             this.GetHost().GetLog().WriteEntry(ResourceStrings.GetString(1973692090), LogLevel.Error);
             return result;
         }
-        foreach (DataRow current in (this.GetSettings().GetBindings().DataSource as DataTable).Rows)
+        foreach (DataRow current in (this.GetPresenter().GetBindings().DataSource as DataTable).Rows)
         {
             row = current;
             if ((bool)row[ResourceStrings.GetString(1973698054)])
@@ -113,7 +113,7 @@ internal sealed partial class SpreadsheetImporter
         case ImportMode.File:
             if (!this.ReadSpreadsheet(job, ImportPass.Collect))
                 return result;
-            if (!this.GetStore().Load(this.codes, true))
+            if (!this.GetLoadStep().Load(this.codes, true))
                 return result;
             if (!this.ReadSpreadsheet(job, ImportPass.Check))
                 return result;
@@ -121,7 +121,7 @@ internal sealed partial class SpreadsheetImporter
         case ImportMode.Table:
             if (!this.ReadTable(job, job.GetRecordTable(), ImportPass.Collect))
                 return result;
-            if (!this.GetStore().Load(this.codes, true))
+            if (!this.GetLoadStep().Load(this.codes, true))
                 return result;
             if (!this.ReadTable(job, job.GetRecordTable(), ImportPass.Check))
                 return result;
@@ -132,7 +132,7 @@ internal sealed partial class SpreadsheetImporter
                 return result;
             if (!this.ReadTable(job, table, ImportPass.Collect))
                 return result;
-            if (!this.GetStore().Load(this.codes, true))
+            if (!this.GetLoadStep().Load(this.codes, true))
                 return result;
             if (!this.ReadTable(job, table, ImportPass.Check))
                 return result;
@@ -313,13 +313,13 @@ internal sealed partial class SpreadsheetImporter
         string key = Utilities.DataHelper.Normalize(code);
         job.SetCheckedCount(job.GetCheckedCount() + 1);
 
-        if (!this.GetStore().GetResults().ContainsKey(key))
+        if (!this.GetLoadStep().GetResults().ContainsKey(key))
         {
             job.GetLog().AppendLine(string.Format(ResourceStrings.GetString(1973738245), (object)key));
             return true;
         }
 
-        string record = this.GetStore().GetResults()[key];
+        string record = this.GetLoadStep().GetResults()[key];
         string status = LoadStep.GetField(ResourceStrings.GetString(1973738466), record);
 
         if (status == ResourceStrings.GetString(1973738397))

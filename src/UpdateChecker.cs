@@ -6,27 +6,27 @@ using System.Xml;
 
 internal sealed class UpdateChecker
 {
-	private AppController store;
+	private AppController context;
 	private DateTime lastCheckDate;
-	private string checkCode;
+	private string latestVersion;
 	private string settingsPath = string.Empty;
 
-	public UpdateChecker(AppController store)
+	public UpdateChecker(AppController context)
 	{
-		this.Store = store;
-		this.settingsPath = this.Store.GetDataPath() + ResourceStrings.GetString(1973689914);
+		this.Context = context;
+		this.settingsPath = this.Context.GetDataPath() + ResourceStrings.GetString(1973689914);
 	}
 
-	public AppController Store { get { return this.store; } set { this.store = value; } }
+	public AppController Context { get { return this.context; } set { this.context = value; } }
 	public DateTime LastCheckDate { get { return this.lastCheckDate; } set { this.lastCheckDate = value; } }
-	public string CheckCode { get { return this.checkCode; } set { this.checkCode = value; } }
+	public string LatestVersion { get { return this.latestVersion; } set { this.latestVersion = value; } }
 
 	public bool CheckForUpdate(bool offline)
 	{
 		bool available = false;
 		this.LoadState();
 
-		if(this.IsNewerVersion(this.CheckCode))
+		if(this.IsNewerVersion(this.LatestVersion))
 		{
 			available = true;
 			return available;
@@ -35,7 +35,7 @@ internal sealed class UpdateChecker
 		if(offline) return available;
 		if(!this.IsCheckDue()) return available;
 
-		string tempFolder = this.Store.GetTempFolder();
+		string tempFolder = this.Context.GetTempFolder();
 		Guid id = Guid.NewGuid();
 		string tempFile = tempFolder + id.ToString(); string code = string.Empty;
 
@@ -43,9 +43,9 @@ internal sealed class UpdateChecker
 		{
 			WebClient client = new System.Net.WebClient();
 			RequestCachePolicy policy = new RequestCachePolicy(RequestCacheLevel.Reload);
-			client.CachePolicy = policy; client.DownloadFile(this.Store.GetUpdateAddress(), tempFile);
+			client.CachePolicy = policy; client.DownloadFile(this.Context.GetUpdateAddress(), tempFile);
 			code = new IniFile(tempFile).ReadString(ResourceStrings.GetString(1973690099), ResourceStrings.GetString(1973690092), string.Empty);
-			available = this.IsNewerVersion(code); this.CheckCode = code;
+			available = this.IsNewerVersion(code); this.LatestVersion = code;
 		}
 		catch{ }
 		finally { if(File.Exists(tempFile)) { try { File.Delete(tempFile);} catch { } } }
@@ -65,7 +65,7 @@ internal sealed class UpdateChecker
 		if(string.IsNullOrEmpty(code)) return false;
 
 		int current; bool newer = false; int remote = Convert.ToInt32(code.Replace(ResourceStrings.GetString(1973705312), string.Empty));
-		int version = Convert.ToInt32(this.Store.GetVersion().Replace(ResourceStrings.GetString(1973705312), string.Empty)); current = version;
+		int version = Convert.ToInt32(this.Context.GetVersion().Replace(ResourceStrings.GetString(1973705312), string.Empty)); current = version;
 		if(remote <= current) return newer; newer = true;
 		return newer;
 	}
@@ -73,14 +73,14 @@ internal sealed class UpdateChecker
 	private void LoadState()
 	{
 		this.LastCheckDate = DateTime.MinValue;
-		this.CheckCode = string.Empty;
+		this.LatestVersion = string.Empty;
 
 		try
 		{
 			XmlSettings settings = new XmlSettings(this.settingsPath, true);
 			this.LastCheckDate = XmlConvert.ToDateTime(settings.ReadString(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973690086),
 				XmlConvert.ToString(DateTime.MinValue, XmlDateTimeSerializationMode.Local)), XmlDateTimeSerializationMode.Local);
-			this.CheckCode = settings.ReadString(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973689999), string.Empty);
+			this.LatestVersion = settings.ReadString(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973689999), string.Empty);
 		}
 		catch { }
 	}
@@ -91,7 +91,7 @@ internal sealed class UpdateChecker
 		{
 			XmlSettings settings = new XmlSettings(this.settingsPath, true);
 			settings.WriteValue(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973690086), XmlConvert.ToString(this.LastCheckDate, XmlDateTimeSerializationMode.Local), false);
-			settings.WriteValue(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973689999), this.CheckCode, false);
+			settings.WriteValue(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973689999), this.LatestVersion, false);
 			settings.Save();
 		}
 		catch { }

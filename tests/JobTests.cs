@@ -137,14 +137,14 @@ public class JobTests : Sandbox
 
         // a payer record needs its name (key) and VAT number (label)
         RecordEditor record = new RecordEditor();
-        record.Log = app;
+        record.Context = app;
         record.Row = valid().GetRecordTable().NewRow();
         record.ResetData();
-        record.Label = "25596641";
+        record.VatNumber = "25596641";
         Assert.False(record.SaveToRow());
         Assert.Equal(S(1973704328), record.ErrorText);
-        record.Key = "Zeta";
-        record.Label = string.Empty;
+        record.PayerName = "Zeta";
+        record.VatNumber = string.Empty;
         Assert.False(record.SaveToRow());
         Assert.Equal(S(1973704374), record.ErrorText);
 

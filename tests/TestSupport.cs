@@ -141,12 +141,12 @@ public abstract class Sandbox : IDisposable
     internal static void AddRecord(JobSettings job, string name, string vat, string accounts)
     {
         RecordEditor editor = new RecordEditor();
-        editor.Log = job.GetContext();
+        editor.Context = job.GetContext();
         editor.Row = job.GetRecordTable().NewRow();
         editor.ResetData();
-        editor.Key = name;
-        editor.Label = vat;
-        editor.Category = accounts;
+        editor.PayerName = name;
+        editor.VatNumber = vat;
+        editor.BankAccounts = accounts;
         Assert.True(editor.SaveToRow(), editor.ErrorText);
         job.GetRecordTable().Rows.Add(editor.Row);
     }
