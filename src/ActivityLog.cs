@@ -5,29 +5,26 @@ using System.Text;
 internal sealed class ActivityLog
 {
     // Fields
-    private string filePath;
+    private string folder;
     private StringBuilder buffer;
-    private string status;
+    private string logFile;
     private int runCounter;
-    private bool hasWarning;
+    private bool hasErrors;
 
     // Methods
-    public ActivityLog(string FilePath) {
-        this.SetFilePath(FilePath);
+    public ActivityLog(string folder) {
+        this.SetFolder(folder);
         this.SetBuffer(new StringBuilder());
         this.SetRunCounter(this.AdvanceRunCounter());
-        string format = ResourceStrings.GetString(1973712721);
-        string path = this.GetFilePath();
-        int counter = this.GetRunCounter();
-        this.SetStatus(string.Format(format, path, counter.ToString()));
+        this.SetLogFile(string.Format(ResourceStrings.GetString(1973712721), this.GetFolder(), this.GetRunCounter().ToString()));
     }
 
-    public string GetFilePath() {
-        return this.filePath;
+    public string GetFolder() {
+        return this.folder;
     }
 
-    public void SetFilePath(string value) {
-        this.filePath = value;
+    public void SetFolder(string value) {
+        this.folder = value;
     }
 
     public StringBuilder GetBuffer() {
@@ -38,12 +35,12 @@ internal sealed class ActivityLog
         this.buffer = value;
     }
 
-    public string GetStatus() {
-        return this.status;
+    public string GetLogFile() {
+        return this.logFile;
     }
 
-    public void SetStatus(string value) {
-        this.status = value;
+    public void SetLogFile(string value) {
+        this.logFile = value;
     }
 
     public int GetRunCounter() {
@@ -58,22 +55,22 @@ internal sealed class ActivityLog
         return 150;
     }
 
-    public bool GetHasWarning() {
-        return this.hasWarning;
+    public bool GetHasErrors() {
+        return this.hasErrors;
     }
 
-    public void SetHasWarning(bool BreakLine) {
-        this.hasWarning = BreakLine;
+    public void SetHasErrors(bool value) {
+        this.hasErrors = value;
     }
 
-    public void WriteEntry(string WriteLine, LogLevel Type) {
-        if (Type == LogLevel.Error) {
-            WriteLine = ResourceStrings.GetString(1973712709) + WriteLine;
-            this.SetHasWarning(true);
+    public void WriteEntry(string text, LogLevel level) {
+        if (level == LogLevel.Error) {
+            text = ResourceStrings.GetString(1973712709) + text;
+            this.SetHasErrors(true);
         }
-        this.GetBuffer().AppendLine(WriteLine);
+        this.GetBuffer().AppendLine(text);
         try {
-            using (StreamWriter file = new StreamWriter(this.GetStatus(), false)) {
+            using (StreamWriter file = new StreamWriter(this.GetLogFile(), false)) {
                 file.Write(this.GetBuffer().ToString());
                 file.Flush();
                 file.Close();
@@ -83,20 +80,19 @@ internal sealed class ActivityLog
     }
 
     private int AdvanceRunCounter() {
-        int Days = 0;
+        int counter = 0;
         try {
-            XmlSettings fi = new XmlSettings(this.GetFilePath() + ResourceStrings.GetString(1973712754), true);
-            int Total = fi.ReadInt(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973712668), 0);
-            Days = Total;
-            Days++;
-            if (Days > this.GetMaxRunCounter()) {
-                Days = 1;
+            XmlSettings settings = new XmlSettings(this.GetFolder() + ResourceStrings.GetString(1973712754), true);
+            counter = settings.ReadInt(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973712668), 0);
+            counter++;
+            if (counter > this.GetMaxRunCounter()) {
+                counter = 1;
             }
-            fi.WriteInt(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973712668), Days, false);
-            fi.Save();
+            settings.WriteInt(ResourceStrings.GetString(1973712739), ResourceStrings.GetString(1973712668), counter, false);
+            settings.Save();
         } catch {
         }
 
-        return Days;
+        return counter;
     }
 }

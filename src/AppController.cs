@@ -13,8 +13,8 @@ internal sealed partial class AppController
     private ConnectionSettings connectionSettings;
     private bool isRunning;
     private ActivityLog activityLog;
-    private bool isStopping;
-    private List<string> entries;
+    private bool isAborted;
+    private List<string> temporaryFiles;
     private string statusText;
     private int processedCount;
     private int failedCount;
@@ -97,11 +97,11 @@ internal sealed partial class AppController
     }
 
     public List<string> GetTemporaryFiles() {
-        return this.entries;
+        return this.temporaryFiles;
     }
 
     public void SetTemporaryFiles(List<string> value) {
-        this.entries = value;
+        this.temporaryFiles = value;
     }
 
     public bool EnsurePath(string path) {
@@ -132,11 +132,11 @@ internal sealed partial class AppController
     }
 
     public bool IsAborted() {
-        return this.isStopping;
+        return this.isAborted;
     }
 
     public void SetAborted(bool value) {
-        this.isStopping = value;
+        this.isAborted = value;
     }
 
     public bool IsUpdateAvailable() {

@@ -65,11 +65,11 @@ internal sealed class ItemDetailsView : UserControl
             this.notesLabel.ForeColor = Color.Gray;
         }
 
-        this.sourceLabel.Text = this.GetItem().Source;
-        this.notesLabel.Text = this.GetItem().Notes.Replace(((char)10).ToString(), ResourceStrings.GetString(1973739070));
+        this.sourceLabel.Text = this.GetItem().PayerName;
+        this.notesLabel.Text = this.GetItem().Address.Replace(((char)10).ToString(), ResourceStrings.GetString(1973739070));
         this.tagsTextBox.Text = string.Empty;
 
-        foreach (string tag in this.GetItem().Tags)
+        foreach (string tag in this.GetItem().BankAccounts)
         {
             if (!string.IsNullOrEmpty(this.tagsTextBox.Text))
             {
@@ -79,17 +79,17 @@ internal sealed class ItemDetailsView : UserControl
             this.tagsTextBox.Text += tag;
         }
 
-        if (this.GetItem().Author == ResourceStrings.GetString(1973739049))
+        if (this.GetItem().UnreliableStatus == ResourceStrings.GetString(1973739049))
         {
             this.statusLabel.Text = ResourceStrings.GetString(1973739040);
             this.statusLabel.ForeColor = Color.LightGreen;
             this.statusPictureBox.Image = this.statusImages.Images[0];
         }
-        else if (this.GetItem().Author == ResourceStrings.GetString(1973738381))
+        else if (this.GetItem().UnreliableStatus == ResourceStrings.GetString(1973738381))
         {
             Label label = this.statusLabel;
             string format = ResourceStrings.GetString(1973739249);
-            DateTime createdAt = this.GetItem().CreatedAt;
+            DateTime createdAt = this.GetItem().UnreliableSince;
             DateTime date = createdAt;
             string text = string.Format(format, (object)date.ToString(ResourceStrings.GetString(1973701500)));
             label.Text = text;

@@ -134,7 +134,7 @@ internal sealed class LoadStep
 
     public bool Run(ReportInfo report)
     {
-        string dic = NormalizeCode(report.Title);
+        string dic = NormalizeCode(report.VatNumber);
         if (dic.Length == 0)
         {
             this.GetSession().GetLog().WriteEntry(MessageNoCode, LogLevel.Error);
@@ -152,11 +152,11 @@ internal sealed class LoadStep
         if (payer == null || payer.GetAttribute("nespolehlivyPlatce").Length == 0 || !ReadDate(payer, out date))
             return this.Fail(StatusRequest, string.Format(MessageUnexpected, "statusPlatceDPH"));
 
-        report.Author = payer.GetAttribute("nespolehlivyPlatce");
-        report.CreatedAt = date;
-        report.Source = ReadText(payer, "r:nazevSubjektu");
-        report.Notes = string.Join("\n", ReadAddress(payer).ToArray());
-        report.Tags = ReadAccounts(payer);
+        report.UnreliableStatus = payer.GetAttribute("nespolehlivyPlatce");
+        report.UnreliableSince = date;
+        report.PayerName = ReadText(payer, "r:nazevSubjektu");
+        report.Address = string.Join("\n", ReadAddress(payer).ToArray());
+        report.BankAccounts = ReadAccounts(payer);
         this.SetStatusText(StatusDone);
         return true;
     }

@@ -115,7 +115,7 @@ internal sealed class MailNotifier
 		sender.SetToAddresses(GetJob().GetRecipient());
 		sender.SetSubject(BuildSubject());
 		sender.SetBody(BuildBody());
-		if (!sender.Send2())
+		if (!sender.Send())
 		{
 			GetContext().GetLog().WriteEntry(string.Format(ResourceStrings.GetString(1973693855), sender.GetStatusMessage()), LogLevel.Error);
 		}

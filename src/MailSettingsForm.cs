@@ -213,7 +213,7 @@ internal sealed class MailSettingsForm : Form
         string body_template = ResourceStrings.GetString(1973707665);
         DateTime now = DateTime.Now;
         sender.SetBody(string.Format(body_template, now.ToString(ResourceStrings.GetString(1973707681))));
-        if (sender.Send2())
+        if (sender.Send())
         {
             Settings.GetHostSession().ShowMessage(string.Format(ResourceStrings.GetString(1973707849), recipient));
             return;

@@ -142,7 +142,7 @@ internal sealed partial class MainForm3 : Form
     private void bwProcessAPI_DoWork(object sender, DoWorkEventArgs e)
     {
         GetSession().SetAborted(false);
-        GetSession().GetLog().SetHasWarning(false);
+        GetSession().GetLog().SetHasErrors(false);
         UpdateChecker checker = new UpdateChecker(GetSession());
         GetSession().SetUpdateAvailable(checker.CheckForUpdate(false));
         workState.SetLoadStep(new LoadStep(GetSession()));
@@ -191,7 +191,7 @@ internal sealed partial class MainForm3 : Form
             GetSession().SetAborted(true);
         }
         UpdateToolbar();
-        if (GetSession().GetLog().GetHasWarning())
+        if (GetSession().GetLog().GetHasErrors())
         {
             txtConsoleData.Text = GetSession().GetLog().GetBuffer().ToString();
             tslConsoleData.Text = ResourceStrings.GetString(1973712873);
@@ -431,7 +431,7 @@ internal sealed partial class MainForm3 : Form
         GetSession().GetSettings().SaveSettings();
         workState = new WorkState(WorkKind.Lookup);
         workState.SetReport(new ReportInfo());
-        workState.GetReport().Title = txtSearch.Text;
+        workState.GetReport().VatNumber = txtSearch.Text;
         bwProcessAPI.RunWorkerAsync();
     }
 

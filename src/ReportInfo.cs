@@ -3,82 +3,82 @@ using System.Collections.Generic;
 
 internal sealed class ReportInfo
 {
-    private string _c_title;
-    private string _c_author;
-    private DateTime _c_created_at;
-    private List<string> _c_tags;
-    private string _c_source;
-    private string _c_notes;
+    private string _c_vat_number;
+    private string _c_unreliable_status;
+    private DateTime _c_unreliable_since;
+    private List<string> _c_bank_accounts;
+    private string _c_payer_name;
+    private string _c_address;
 
-    public string Title
+    public string VatNumber
     {
         get
         {
-            return _c_title;
+            return _c_vat_number;
         }
         set
         {
-            _c_title = value;
+            _c_vat_number = value;
         }
     }
 
-    public string Author
+    public string UnreliableStatus
     {
         get
         {
-            return _c_author;
+            return _c_unreliable_status;
         }
         set
         {
-            _c_author = value;
+            _c_unreliable_status = value;
         }
     }
 
-    public DateTime CreatedAt
+    public DateTime UnreliableSince
     {
         get
         {
-            return _c_created_at;
+            return _c_unreliable_since;
         }
         set
         {
-            _c_created_at = value;
+            _c_unreliable_since = value;
         }
     }
 
-    public List<string> Tags
+    public List<string> BankAccounts
     {
         get
         {
-            return _c_tags;
+            return _c_bank_accounts;
         }
         set
         {
-            _c_tags = value;
+            _c_bank_accounts = value;
         }
     }
 
-    public string Source
+    public string PayerName
     {
         get
         {
-            return _c_source;
+            return _c_payer_name;
         }
         set
         {
-            _c_source = value;
+            _c_payer_name = value;
         }
     }
 
-    public string Notes
+    public string Address
     {
         get
         {
-            return _c_notes;
+            return _c_address;
         }
         set
         {
-            _c_notes = value;
+            _c_address = value;
         }
     }
 }

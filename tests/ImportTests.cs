@@ -46,7 +46,7 @@ public class ImportTests : Sandbox
             S(1973737925, 4),
         }, Lines(JobLog(importer, "Csv")));
         Assert.True(importer.GetEntries()[0].GetHasFindings());
-        Assert.False(app.GetLog().GetHasWarning());
+        Assert.False(app.GetLog().GetHasErrors());
     }
 
     [Fact]
@@ -180,7 +180,7 @@ public class ImportTests : Sandbox
         SpreadsheetImporter importer = Import(app);
 
         Assert.Empty(importer.GetEntries());
-        Assert.True(app.GetLog().GetHasWarning());
+        Assert.True(app.GetLog().GetHasErrors());
         string log = app.GetLog().GetBuffer().ToString();
         Assert.Contains(S(1973712709) + S(1973737898, missing, string.Empty), log);
         Assert.Contains(S(1973712709) + S(1973738156, S(1973688220)), log);

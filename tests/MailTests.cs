@@ -42,7 +42,7 @@ public class MailTests : Sandbox
 
             Import(app);
 
-            Assert.False(app.GetLog().GetHasWarning(), app.GetLog().GetBuffer().ToString());
+            Assert.False(app.GetLog().GetHasErrors(), app.GetLog().GetBuffer().ToString());
             Assert.Equal(new[] { "anyway@example.com", "boss@example.com", "one@example.com", "two@example.com" }, smtp.Recipients.OrderBy(r => r));
             MimeKit.MimeMessage mail = smtp.Messages.Single(m => m.To.Mailboxes.First().Address == "boss@example.com");
             Assert.Equal("checker@example.com", mail.From.Mailboxes.Single().Address);
@@ -93,7 +93,7 @@ public class MailTests : Sandbox
 
         Assert.True(new MailNotifier(app, job).SendNotification());
 
-        Assert.True(app.GetLog().GetHasWarning());
+        Assert.True(app.GetLog().GetHasErrors());
         Assert.StartsWith(S(1973712709) + S(1973693855, string.Empty), app.GetLog().GetBuffer().ToString());
     }
 }

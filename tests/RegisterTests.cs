@@ -121,7 +121,7 @@ public class RegisterTests : Sandbox
         // no server
         this.Setting("REGISTER_URL", "http://127.0.0.1:" + FreePort() + "/");
         Assert.False(new LoadStep(app).RunAll());
-        Assert.True(app.GetLog().GetHasWarning());
+        Assert.True(app.GetLog().GetHasErrors());
         Assert.StartsWith(S(1973712709), app.GetLog().GetBuffer().ToString());
         Assert.Empty(Import(app).GetEntries());
 
@@ -131,7 +131,7 @@ public class RegisterTests : Sandbox
             this.Setting("REGISTER_URL", register.Url);
             int before = Lines(app.GetLog().GetBuffer().ToString()).Length;
             Assert.False(new LoadStep(app).Load(new List<string> { "25596641" }, true));
-            Assert.False(new LoadStep(app).Run(new ReportInfo { Title = "25596641" }));
+            Assert.False(new LoadStep(app).Run(new ReportInfo { VatNumber = "25596641" }));
             string[] added = Lines(app.GetLog().GetBuffer().ToString()).Skip(before).ToArray();
             Assert.Equal(2, added.Length);
             Assert.All(added, line => Assert.Contains("Register closed for maintenance", line));
@@ -146,9 +146,9 @@ public class RegisterTests : Sandbox
             Assert.Empty(step.GetResults());
             Assert.Equal(0, new ResultViewer(app, step.GetResults()).GetTable().Rows.Count);
 
-            app.GetLog().SetHasWarning(false);
-            Assert.False(step.Run(new ReportInfo { Title = " " }));
-            Assert.True(app.GetLog().GetHasWarning());
+            app.GetLog().SetHasErrors(false);
+            Assert.False(step.Run(new ReportInfo { VatNumber = " " }));
+            Assert.True(app.GetLog().GetHasErrors());
 
             app.SetAborted(true);
             Assert.False(step.Load(new List<string> { "45274649" }, true));

@@ -60,9 +60,9 @@ public class StartTests : Sandbox
         }
         Assert.Equal(150, log.GetRunCounter());
         log.WriteEntry("checked", LogLevel.Info);
-        Assert.False(log.GetHasWarning());
+        Assert.False(log.GetHasErrors());
         log.WriteEntry("went wrong", LogLevel.Error);
-        Assert.True(log.GetHasWarning());
+        Assert.True(log.GetHasErrors());
         Assert.Equal(new[] { "checked", S(1973712709) + "went wrong" }, File.ReadAllLines(folder + "log150.txt"));
 
         log = new ActivityLog(folder);

@@ -1,12 +1,8 @@
 using System;
 using System.Windows.Forms;
-using Microsoft.VisualBasic;
-using unpayercheck;
-using System.Data.SqlClient;
 using MimeKit;
 using MailKit.Net.Smtp;
 using MailKit;
-using unpayercheck.eu.europa.ec;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using MailKit.Security;
@@ -110,12 +106,12 @@ namespace Mailer {
             _AcceptAnyCertificate = value;
         }
 
-        private string _Err;
+        private string _StatusMessage;
         public string GetStatusMessage() {
-            return _Err;
+            return _StatusMessage;
         }
         public void SetStatusMessage(string value) {
-            _Err = value;
+            _StatusMessage = value;
         }
 
         private string _Attachments;
@@ -134,7 +130,7 @@ namespace Mailer {
             _BodyIsHtml = value;
         }
 
-        public bool Send2() {
+        public bool Send() {
             MimeMessage message;
             BodyBuilder messageBodyBuilder;
             bool returnValue = false;
@@ -145,11 +141,11 @@ namespace Mailer {
                 try {
                     message = new MimeMessage();
                     message.From.Add(new MailboxAddress(GetFromName(), GetFromAddress()));
-                    string[] _MailToArray = GetToAddresses().Split(new char[] {
+                    string[] recipients = GetToAddresses().Split(new char[] {
                         ';'
                     });
-                    for (int mailTargetNumber = 0; mailTargetNumber < _MailToArray.Length; mailTargetNumber++) {
-                        string eMailTo = _MailToArray[mailTargetNumber];
+                    for (int mailTargetNumber = 0; mailTargetNumber < recipients.Length; mailTargetNumber++) {
+                        string eMailTo = recipients[mailTargetNumber];
                         message.To.Add(MailboxAddress.Parse(eMailTo));
                     }
                     message.Subject = GetSubject();
@@ -160,21 +156,21 @@ namespace Mailer {
                         messageBodyBuilder.TextBody = GetBody();
                     }
                     if (!String.IsNullOrEmpty(GetAttachmentPaths())) {
-                        string[] _Files = GetAttachmentPaths().Split(new char[] {
+                        string[] attachmentFiles = GetAttachmentPaths().Split(new char[] {
                             '?'
                         });
-                        for (int fileNumber = 0; fileNumber < _Files.Length; fileNumber++) {
-                            string filePath = _Files[fileNumber];
+                        for (int fileNumber = 0; fileNumber < attachmentFiles.Length; fileNumber++) {
+                            string filePath = attachmentFiles[fileNumber];
                             messageBodyBuilder.Attachments.Add(filePath);
-                            Parameter paraisre;
-                            if (messageBodyBuilder.Attachments[messageBodyBuilder.Attachments.Count - 1].ContentDisposition.Parameters.TryGetValue("filename", out paraisre)) {
-                                paraisre.EncodingMethod = ParameterEncodingMethod.Rfc2047;
+                            Parameter fileNameParameter;
+                            if (messageBodyBuilder.Attachments[messageBodyBuilder.Attachments.Count - 1].ContentDisposition.Parameters.TryGetValue("filename", out fileNameParameter)) {
+                                fileNameParameter.EncodingMethod = ParameterEncodingMethod.Rfc2047;
                             }
                         }
                     }
                     message.Body = messageBodyBuilder.ToMessageBody();
                     if (GetSecurityMode() != 0 && GetAcceptAnyCertificate()) {
-                        client.ServerCertificateValidationCallback = (RemoteCertificateValidationCallback)((object sender, X509Certificate cert, X509Chain chain, SslPolicyErrors error) => true);
+                        client.ServerCertificateValidationCallback = (object sender, X509Certificate cert, X509Chain chain, SslPolicyErrors error) => true;
                     }
                     switch (GetSecurityMode()) {
                         case MailSecurity.BSSL_NONE:
@@ -193,10 +189,9 @@ namespace Mailer {
                     client.Send(message);
                     returnValue = true;
                 } catch (Exception ex) {
-                    Exception exception = ex;
-                    SetStatusMessage(exception.Message);
-                    if (exception.InnerException != null) {
-                        SetStatusMessage(GetStatusMessage() + Environment.NewLine + exception.InnerException.Message);
+                    SetStatusMessage(ex.Message);
+                    if (ex.InnerException != null) {
+                        SetStatusMessage(GetStatusMessage() + Environment.NewLine + ex.InnerException.Message);
                     }
                     SetStatusMessage(GetStatusMessage() + String.Format("{0}Anatanc: {1}{2}Tárgy: {3}", Environment.NewLine, GetFromAddress(), Environment.NewLine, GetToAddresses()));
                 }
