@@ -69,11 +69,11 @@ internal sealed class ColumnPickerForm : Form
 	private void OnFormKeyDown(object sender, KeyEventArgs e)
 	{
 		KeyEventArgs keyEventArgs = e;
-		if (keyEventArgs.KeyValue == 13)
+		if (keyEventArgs.KeyValue == (int)Keys.Enter)
 		{
 			acceptButton.PerformClick();
 		}
-		if (e.KeyValue == 27)
+		if (e.KeyValue == (int)Keys.Escape)
 		{
 			cancelButton.PerformClick();
 		}

@@ -105,8 +105,8 @@ internal sealed class CriteriaForm : System.Windows.Forms.Form
     {
         KeyEventArgs f = e;
 
-        if (f.KeyValue == 13) { ButtonApply.PerformClick(); }
-        if (e.KeyValue == 27) { ButtonCancel.PerformClick(); }
+        if (f.KeyValue == (int)Keys.Enter) { ButtonApply.PerformClick(); }
+        if (e.KeyValue == (int)Keys.Escape) { ButtonCancel.PerformClick(); }
     }
 
     //ZONE PRINCIPAL

@@ -83,7 +83,7 @@ internal sealed class InputDialog : Form
     {
         KeyEventArgs args = e;
 
-        if (args.KeyValue == 13)
+        if (args.KeyValue == (int)Keys.Enter)
         {
             this.okButton.PerformClick();
         }

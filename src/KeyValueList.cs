@@ -50,18 +50,18 @@ internal sealed class KeyValueList
     }
 
     public string ToText() {
-        string r = string.Empty;
-        foreach (string columnvalues in this.items) {
-            r = (r + columnvalues) + Environment.NewLine;
+        string text = string.Empty;
+        foreach (string entry in this.items) {
+            text = (text + entry) + Environment.NewLine;
         }
-        return r;
+        return text;
     }
 
-    public void LoadText(string Keys) {
+    public void LoadText(string text) {
         this.Clear();
-        string[] valueList = Keys.Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
-        foreach (string column in valueList) {
-            this.items.Add(column);
+        string[] lines = text.Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+        foreach (string line in lines) {
+            this.items.Add(line);
         }
     }
 }

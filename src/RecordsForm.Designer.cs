@@ -46,12 +46,12 @@ internal sealed partial class RecordsForm
     private TabPage optionsTabPage;
     private CheckBox mailCheckBox;
     private TextBox recipientTextBox;
-    private CheckBox keepHistoryCheckBox;
+    private CheckBox mailAlwaysCheckBox;
     private CheckBox accountsCheckBox;
     private CheckBox notFoundCheckBox;
     private CheckBox skipInvalidCheckBox;
-    private CheckBox skipEmptyCheckBox;
-    private DataGridViewTextBoxColumn categoryColumn;
+    private CheckBox skipResultWindowCheckBox;
+    private DataGridViewTextBoxColumn bankAccountsColumn;
     private Button addButton;
     private Button editButton;
     private Button deleteButton;
@@ -66,14 +66,14 @@ internal sealed partial class RecordsForm
         this.overviewTabPage = new TabPage();
         this.overviewBanner = new BannerLabel();
         this.iconPictureBox = new PictureBox();
-        this.overviewLabel = new Label();
+        this.jobNameLabel = new Label();
         this.jobNameTextBox = new TextBox();
-        this.optionCheckBox = new CheckBox();
+        this.enabledCheckBox = new CheckBox();
         this.sourceBanner = new BannerLabel();
         this.tableRadioButton = new RadioButton();
         this.fileRadioButton = new RadioButton();
         this.databaseRadioButton = new RadioButton();
-        this.statusLabel = new Label();
+        this.recordsHintLabel = new Label();
         this.filePanel = new Panel();
         this.filePathLabel = new Label();
         this.filePathTextBox = new TextBox();
@@ -111,9 +111,9 @@ internal sealed partial class RecordsForm
         this.recordsBanner = new BannerLabel();
         this.infoLabel = new Label();
         this.recordsGrid = new DataGridView();
-        this.keyColumn = new DataGridViewTextBoxColumn();
-        this.labelColumn = new DataGridViewTextBoxColumn();
-        this.categoryColumn = new DataGridViewTextBoxColumn();
+        this.payerNameColumn = new DataGridViewTextBoxColumn();
+        this.vatNumberColumn = new DataGridViewTextBoxColumn();
+        this.bankAccountsColumn = new DataGridViewTextBoxColumn();
         this.remarkColumn = new DataGridViewTextBoxColumn();
         this.addButton = new Button();
         this.editButton = new Button();
@@ -123,11 +123,11 @@ internal sealed partial class RecordsForm
         this.optionsBanner = new BannerLabel();
         this.mailCheckBox = new CheckBox();
         this.recipientTextBox = new TextBox();
-        this.keepHistoryCheckBox = new CheckBox();
+        this.mailAlwaysCheckBox = new CheckBox();
         this.accountsCheckBox = new CheckBox();
         this.notFoundCheckBox = new CheckBox();
         this.skipInvalidCheckBox = new CheckBox();
-        this.skipEmptyCheckBox = new CheckBox();
+        this.skipResultWindowCheckBox = new CheckBox();
         this.toolStrip.SuspendLayout();
         this.tabHost.SuspendLayout();
         this.overviewTabPage.SuspendLayout();
@@ -179,14 +179,14 @@ internal sealed partial class RecordsForm
         this.overviewTabPage.BackColor = SystemColors.Control;
         this.overviewTabPage.Controls.Add(this.overviewBanner);
         this.overviewTabPage.Controls.Add(this.iconPictureBox);
-        this.overviewTabPage.Controls.Add(this.overviewLabel);
+        this.overviewTabPage.Controls.Add(this.jobNameLabel);
         this.overviewTabPage.Controls.Add(this.jobNameTextBox);
-        this.overviewTabPage.Controls.Add(this.optionCheckBox);
+        this.overviewTabPage.Controls.Add(this.enabledCheckBox);
         this.overviewTabPage.Controls.Add(this.sourceBanner);
         this.overviewTabPage.Controls.Add(this.tableRadioButton);
         this.overviewTabPage.Controls.Add(this.fileRadioButton);
         this.overviewTabPage.Controls.Add(this.databaseRadioButton);
-        this.overviewTabPage.Controls.Add(this.statusLabel);
+        this.overviewTabPage.Controls.Add(this.recordsHintLabel);
         this.overviewTabPage.Controls.Add(this.filePanel);
         this.overviewTabPage.Controls.Add(this.databasePanel);
         this.overviewTabPage.Location = new Point(4, 22);
@@ -212,26 +212,26 @@ internal sealed partial class RecordsForm
         this.iconPictureBox.SizeMode = PictureBoxSizeMode.AutoSize;
         this.iconPictureBox.TabIndex = 1;
         this.iconPictureBox.TabStop = false;
-        // overviewLabel
-        this.overviewLabel.AutoSize = true;
-        this.overviewLabel.Location = new Point(52, 32);
-        this.overviewLabel.Name = "overviewLabel";
-        this.overviewLabel.Size = new Size(55, 13);
-        this.overviewLabel.TabIndex = 2;
-        this.overviewLabel.Text = ResourceStrings.GetString(1973800001);
+        // jobNameLabel
+        this.jobNameLabel.AutoSize = true;
+        this.jobNameLabel.Location = new Point(52, 32);
+        this.jobNameLabel.Name = "jobNameLabel";
+        this.jobNameLabel.Size = new Size(55, 13);
+        this.jobNameLabel.TabIndex = 2;
+        this.jobNameLabel.Text = ResourceStrings.GetString(1973800001);
         // jobNameTextBox
         this.jobNameTextBox.Location = new Point(52, 48);
         this.jobNameTextBox.Name = "jobNameTextBox";
         this.jobNameTextBox.Size = new Size(444, 20);
         this.jobNameTextBox.TabIndex = 3;
-        // optionCheckBox
-        this.optionCheckBox.AutoSize = true;
-        this.optionCheckBox.Location = new Point(52, 74);
-        this.optionCheckBox.Name = "optionCheckBox";
-        this.optionCheckBox.Size = new Size(114, 17);
-        this.optionCheckBox.TabIndex = 4;
-        this.optionCheckBox.Text = ResourceStrings.GetString(1973800002);
-        this.optionCheckBox.UseVisualStyleBackColor = true;
+        // enabledCheckBox
+        this.enabledCheckBox.AutoSize = true;
+        this.enabledCheckBox.Location = new Point(52, 74);
+        this.enabledCheckBox.Name = "enabledCheckBox";
+        this.enabledCheckBox.Size = new Size(114, 17);
+        this.enabledCheckBox.TabIndex = 4;
+        this.enabledCheckBox.Text = ResourceStrings.GetString(1973800002);
+        this.enabledCheckBox.UseVisualStyleBackColor = true;
         // sourceBanner
         this.sourceBanner.BackColor = Color.Transparent;
         this.sourceBanner.SetLineColor(Color.SteelBlue);
@@ -269,13 +269,13 @@ internal sealed partial class RecordsForm
         this.databaseRadioButton.Text = ResourceStrings.GetString(1973800007);
         this.databaseRadioButton.UseVisualStyleBackColor = true;
         this.databaseRadioButton.CheckedChanged += new EventHandler(this.kindRadioButton_CheckedChanged);
-        // statusLabel
-        this.statusLabel.AutoSize = true;
-        this.statusLabel.Location = new Point(52, 160);
-        this.statusLabel.Name = "statusLabel";
-        this.statusLabel.Size = new Size(220, 13);
-        this.statusLabel.TabIndex = 9;
-        this.statusLabel.Text = ResourceStrings.GetString(1973800008);
+        // recordsHintLabel
+        this.recordsHintLabel.AutoSize = true;
+        this.recordsHintLabel.Location = new Point(52, 160);
+        this.recordsHintLabel.Name = "recordsHintLabel";
+        this.recordsHintLabel.Size = new Size(220, 13);
+        this.recordsHintLabel.TabIndex = 9;
+        this.recordsHintLabel.Text = ResourceStrings.GetString(1973800008);
         // filePanel
         this.filePanel.Controls.Add(this.filePathLabel);
         this.filePanel.Controls.Add(this.filePathTextBox);
@@ -572,7 +572,7 @@ internal sealed partial class RecordsForm
         this.recordsGrid.AllowUserToResizeRows = false;
         this.recordsGrid.BackgroundColor = SystemColors.Window;
         this.recordsGrid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-        this.recordsGrid.Columns.AddRange(new DataGridViewColumn[] { this.keyColumn, this.labelColumn, this.categoryColumn, this.remarkColumn });
+        this.recordsGrid.Columns.AddRange(new DataGridViewColumn[] { this.payerNameColumn, this.vatNumberColumn, this.bankAccountsColumn, this.remarkColumn });
         this.recordsGrid.Location = new Point(8, 50);
         this.recordsGrid.MultiSelect = false;
         this.recordsGrid.Name = "recordsGrid";
@@ -582,24 +582,24 @@ internal sealed partial class RecordsForm
         this.recordsGrid.Size = new Size(496, 324);
         this.recordsGrid.TabIndex = 2;
         this.recordsGrid.CellDoubleClick += new DataGridViewCellEventHandler(this.recordsGrid_CellDoubleClick);
-        // keyColumn
-        this.keyColumn.DataPropertyName = ResourceStrings.GetString(1973704294);
-        this.keyColumn.HeaderText = ResourceStrings.GetString(1973735526);
-        this.keyColumn.Name = "keyColumn";
-        this.keyColumn.ReadOnly = true;
-        this.keyColumn.Width = 150;
-        // labelColumn
-        this.labelColumn.DataPropertyName = ResourceStrings.GetString(1973704201);
-        this.labelColumn.HeaderText = ResourceStrings.GetString(1973735459);
-        this.labelColumn.Name = "labelColumn";
-        this.labelColumn.ReadOnly = true;
-        this.labelColumn.Width = 90;
-        // categoryColumn
-        this.categoryColumn.DataPropertyName = ResourceStrings.GetString(1973704195);
-        this.categoryColumn.HeaderText = ResourceStrings.GetString(1973800047);
-        this.categoryColumn.Name = "categoryColumn";
-        this.categoryColumn.ReadOnly = true;
-        this.categoryColumn.Width = 140;
+        // payerNameColumn
+        this.payerNameColumn.DataPropertyName = ResourceStrings.GetString(1973704294);
+        this.payerNameColumn.HeaderText = ResourceStrings.GetString(1973735526);
+        this.payerNameColumn.Name = "payerNameColumn";
+        this.payerNameColumn.ReadOnly = true;
+        this.payerNameColumn.Width = 150;
+        // vatNumberColumn
+        this.vatNumberColumn.DataPropertyName = ResourceStrings.GetString(1973704201);
+        this.vatNumberColumn.HeaderText = ResourceStrings.GetString(1973735459);
+        this.vatNumberColumn.Name = "vatNumberColumn";
+        this.vatNumberColumn.ReadOnly = true;
+        this.vatNumberColumn.Width = 90;
+        // bankAccountsColumn
+        this.bankAccountsColumn.DataPropertyName = ResourceStrings.GetString(1973704195);
+        this.bankAccountsColumn.HeaderText = ResourceStrings.GetString(1973800047);
+        this.bankAccountsColumn.Name = "bankAccountsColumn";
+        this.bankAccountsColumn.ReadOnly = true;
+        this.bankAccountsColumn.Width = 140;
         // remarkColumn
         this.remarkColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
         this.remarkColumn.DataPropertyName = ResourceStrings.GetString(1973704244);
@@ -641,11 +641,11 @@ internal sealed partial class RecordsForm
         this.optionsTabPage.Controls.Add(this.optionsBanner);
         this.optionsTabPage.Controls.Add(this.mailCheckBox);
         this.optionsTabPage.Controls.Add(this.recipientTextBox);
-        this.optionsTabPage.Controls.Add(this.keepHistoryCheckBox);
+        this.optionsTabPage.Controls.Add(this.mailAlwaysCheckBox);
         this.optionsTabPage.Controls.Add(this.accountsCheckBox);
         this.optionsTabPage.Controls.Add(this.notFoundCheckBox);
         this.optionsTabPage.Controls.Add(this.skipInvalidCheckBox);
-        this.optionsTabPage.Controls.Add(this.skipEmptyCheckBox);
+        this.optionsTabPage.Controls.Add(this.skipResultWindowCheckBox);
         this.optionsTabPage.Location = new Point(4, 22);
         this.optionsTabPage.Name = "optionsTabPage";
         this.optionsTabPage.Padding = new Padding(3);
@@ -675,14 +675,14 @@ internal sealed partial class RecordsForm
         this.recipientTextBox.Name = "recipientTextBox";
         this.recipientTextBox.Size = new Size(266, 20);
         this.recipientTextBox.TabIndex = 2;
-        // keepHistoryCheckBox
-        this.keepHistoryCheckBox.AutoSize = true;
-        this.keepHistoryCheckBox.Location = new Point(70, 58);
-        this.keepHistoryCheckBox.Name = "keepHistoryCheckBox";
-        this.keepHistoryCheckBox.Size = new Size(240, 17);
-        this.keepHistoryCheckBox.TabIndex = 3;
-        this.keepHistoryCheckBox.Text = ResourceStrings.GetString(1973800033);
-        this.keepHistoryCheckBox.UseVisualStyleBackColor = true;
+        // mailAlwaysCheckBox
+        this.mailAlwaysCheckBox.AutoSize = true;
+        this.mailAlwaysCheckBox.Location = new Point(70, 58);
+        this.mailAlwaysCheckBox.Name = "mailAlwaysCheckBox";
+        this.mailAlwaysCheckBox.Size = new Size(240, 17);
+        this.mailAlwaysCheckBox.TabIndex = 3;
+        this.mailAlwaysCheckBox.Text = ResourceStrings.GetString(1973800033);
+        this.mailAlwaysCheckBox.UseVisualStyleBackColor = true;
         // accountsCheckBox
         this.accountsCheckBox.AutoSize = true;
         this.accountsCheckBox.Location = new Point(52, 92);
@@ -708,14 +708,14 @@ internal sealed partial class RecordsForm
         this.skipInvalidCheckBox.TabIndex = 6;
         this.skipInvalidCheckBox.Text = ResourceStrings.GetString(1973800036);
         this.skipInvalidCheckBox.UseVisualStyleBackColor = true;
-        // skipEmptyCheckBox
-        this.skipEmptyCheckBox.AutoSize = true;
-        this.skipEmptyCheckBox.Location = new Point(52, 164);
-        this.skipEmptyCheckBox.Name = "skipEmptyCheckBox";
-        this.skipEmptyCheckBox.Size = new Size(270, 17);
-        this.skipEmptyCheckBox.TabIndex = 7;
-        this.skipEmptyCheckBox.Text = ResourceStrings.GetString(1973800037);
-        this.skipEmptyCheckBox.UseVisualStyleBackColor = true;
+        // skipResultWindowCheckBox
+        this.skipResultWindowCheckBox.AutoSize = true;
+        this.skipResultWindowCheckBox.Location = new Point(52, 164);
+        this.skipResultWindowCheckBox.Name = "skipResultWindowCheckBox";
+        this.skipResultWindowCheckBox.Size = new Size(270, 17);
+        this.skipResultWindowCheckBox.TabIndex = 7;
+        this.skipResultWindowCheckBox.Text = ResourceStrings.GetString(1973800037);
+        this.skipResultWindowCheckBox.UseVisualStyleBackColor = true;
         // RecordsForm
         this.AutoScaleDimensions = new SizeF(6f, 13f);
         this.AutoScaleMode = AutoScaleMode.Font;

@@ -17,19 +17,19 @@ internal sealed partial class RecordsForm : Form
     private ToolStripButton closeButton;
     private TabHost tabHost;
     private TabPage overviewTabPage;
-    private Label overviewLabel;
+    private Label jobNameLabel;
     private BannerLabel overviewBanner;
     private TabPage recordsTabPage;
     private DataGridView recordsGrid;
     private BannerLabel recordsBanner;
-    private CheckBox optionCheckBox;
+    private CheckBox enabledCheckBox;
     private Label infoLabel;
     private Label countLabel;
-    private Label statusLabel;
+    private Label recordsHintLabel;
     private PictureBox iconPictureBox;
     private BannerLabel optionsBanner;
-    private DataGridViewTextBoxColumn keyColumn;
-    private DataGridViewTextBoxColumn labelColumn;
+    private DataGridViewTextBoxColumn payerNameColumn;
+    private DataGridViewTextBoxColumn vatNumberColumn;
     private DataGridViewTextBoxColumn remarkColumn;
     private bool isFirstShow = true;
 
@@ -74,7 +74,7 @@ internal sealed partial class RecordsForm : Form
     private void LoadControls() {
         JobSettings job = this.GetPresenter();
         this.jobNameTextBox.Text = job.GetJobName();
-        this.optionCheckBox.Checked = job.GetIsEnabled();
+        this.enabledCheckBox.Checked = job.GetIsEnabled();
         this.tableRadioButton.Checked = job.GetSourceKind() == ImportMode.Table;
         this.fileRadioButton.Checked = job.GetSourceKind() == ImportMode.File;
         this.databaseRadioButton.Checked = job.GetSourceKind() == ImportMode.Database;
@@ -98,10 +98,10 @@ internal sealed partial class RecordsForm : Form
         this.causeModeComboBox.SelectedIndex = job.GetExcludeCauses() ? 1 : 0;
         this.mailCheckBox.Checked = job.GetDeliveryChannel() == DeliveryChannel.邮件;
         this.recipientTextBox.Text = job.GetRecipient();
-        this.keepHistoryCheckBox.Checked = job.GetMailAlways();
+        this.mailAlwaysCheckBox.Checked = job.GetMailAlways();
         this.notFoundCheckBox.Checked = job.GetReportNotFound();
         this.skipInvalidCheckBox.Checked = job.GetValidateCodes();
-        this.skipEmptyCheckBox.Checked = job.GetSkipResultWindow();
+        this.skipResultWindowCheckBox.Checked = job.GetSkipResultWindow();
         this.records = job.GetRecordTable().Copy();
         this.recordsGrid.DataSource = this.records;
         this.UpdateKind();
@@ -111,7 +111,7 @@ internal sealed partial class RecordsForm : Form
     private void StoreControls() {
         JobSettings job = this.GetPresenter();
         job.SetJobName(this.jobNameTextBox.Text.Trim());
-        job.SetIsEnabled(this.optionCheckBox.Checked);
+        job.SetIsEnabled(this.enabledCheckBox.Checked);
         job.SetSourceKind(this.GetKind());
         job.SetFilePath(this.filePathTextBox.Text.Trim());
         job.SetFileFormat(this.formatComboBox.SelectedIndex == 1 ? FileKind.Csv : FileKind.Excel);
@@ -133,10 +133,10 @@ internal sealed partial class RecordsForm : Form
         job.SetExcludeCauses(this.causeModeComboBox.SelectedIndex == 1);
         job.SetDeliveryChannel(this.mailCheckBox.Checked ? DeliveryChannel.邮件 : DeliveryChannel.短信);
         job.SetRecipient(this.recipientTextBox.Text.Trim());
-        job.SetMailAlways(this.keepHistoryCheckBox.Checked);
+        job.SetMailAlways(this.mailAlwaysCheckBox.Checked);
         job.SetReportNotFound(this.notFoundCheckBox.Checked);
         job.SetValidateCodes(this.skipInvalidCheckBox.Checked);
-        job.SetSkipResultWindow(this.skipEmptyCheckBox.Checked);
+        job.SetSkipResultWindow(this.skipResultWindowCheckBox.Checked);
         job.SetRecordTable(this.records);
     }
 
@@ -152,7 +152,7 @@ internal sealed partial class RecordsForm : Form
 
     private void UpdateKind() {
         ImportMode kind = this.GetKind();
-        this.statusLabel.Visible = kind == ImportMode.Table;
+        this.recordsHintLabel.Visible = kind == ImportMode.Table;
         this.filePanel.Visible = kind == ImportMode.File;
         this.databasePanel.Visible = kind == ImportMode.Database;
         if (kind == ImportMode.Table && !this.tabHost.TabPages.Contains(this.recordsTabPage)) {
@@ -175,7 +175,7 @@ internal sealed partial class RecordsForm : Form
         this.causesTextBox.Enabled = this.causeFilterCheckBox.Checked;
         this.causeModeComboBox.Enabled = this.causeFilterCheckBox.Checked;
         this.recipientTextBox.Enabled = this.mailCheckBox.Checked;
-        this.keepHistoryCheckBox.Enabled = this.mailCheckBox.Checked;
+        this.mailAlwaysCheckBox.Enabled = this.mailCheckBox.Checked;
         if (this.records != null) {
             this.editButton.Enabled = this.records.Rows.Count > 0;
             this.deleteButton.Enabled = this.records.Rows.Count > 0;
@@ -346,13 +346,13 @@ internal sealed partial class RecordsForm : Form
     }
 
     private void RecordsForm_KeyDown(object sender, KeyEventArgs e) {
-        if ((e.KeyValue == 13) && this.recordsGrid.Focused) {
+        if ((e.KeyValue == (int)Keys.Enter) && this.recordsGrid.Focused) {
             e.Handled = true;
             this.editButton.PerformClick();
-        } else if ((e.KeyValue == 13) && !(this.ActiveControl is Button)) {
+        } else if ((e.KeyValue == (int)Keys.Enter) && !(this.ActiveControl is Button)) {
             this.saveButton.PerformClick();
         }
-        if ((e.KeyValue == 27)) {
+        if ((e.KeyValue == (int)Keys.Escape)) {
             this.closeButton.PerformClick();
         }
     }

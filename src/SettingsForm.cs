@@ -88,10 +88,10 @@ internal sealed class SettingsForm : Form
     }
 
     private void SettingsForm_KeyDown(object sender, KeyEventArgs e) {
-        if (((e.KeyValue == 13) && !this.remarkTextBox.Focused)) {
+        if (((e.KeyValue == (int)Keys.Enter) && !this.remarkTextBox.Focused)) {
             this.okButton.PerformClick();
         }
-        if ((e.KeyValue == 27)) {
+        if ((e.KeyValue == (int)Keys.Escape)) {
             this.cancelButton.PerformClick();
         }
     }

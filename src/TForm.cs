@@ -108,8 +108,8 @@ internal sealed class TForm : System.Windows.Forms.Form
     {
         KeyEventArgs f = e;
 
-        if (f.KeyValue == 13) { ButtonClose.PerformClick(); }
-        if (e.KeyValue == 27) { ButtonClose.PerformClick(); }
+        if (f.KeyValue == (int)Keys.Enter) { ButtonClose.PerformClick(); }
+        if (e.KeyValue == (int)Keys.Escape) { ButtonClose.PerformClick(); }
     }
 
     //BUSQUEDA
