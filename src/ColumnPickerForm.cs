@@ -68,8 +68,7 @@ internal sealed class ColumnPickerForm : Form
 
 	private void OnFormKeyDown(object sender, KeyEventArgs e)
 	{
-		KeyEventArgs keyEventArgs = e;
-		if (keyEventArgs.KeyValue == (int)Keys.Enter)
+		if (e.KeyValue == (int)Keys.Enter)
 		{
 			acceptButton.PerformClick();
 		}

@@ -103,9 +103,7 @@ internal sealed class CriteriaForm : System.Windows.Forms.Form
     /// </summary>
     private void FormKeyDown(object sender, KeyEventArgs e)
     {
-        KeyEventArgs f = e;
-
-        if (f.KeyValue == (int)Keys.Enter) { ButtonApply.PerformClick(); }
+        if (e.KeyValue == (int)Keys.Enter) { ButtonApply.PerformClick(); }
         if (e.KeyValue == (int)Keys.Escape) { ButtonCancel.PerformClick(); }
     }
 

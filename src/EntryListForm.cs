@@ -142,8 +142,7 @@ internal sealed class EntryListForm : System.Windows.Forms.Form
 
 	private void OnGridCellDoubleClick(object sender, System.Windows.Forms.DataGridViewCellMouseEventArgs e)
 	{
-		System.Windows.Forms.DataGridViewCellMouseEventArgs dataGridViewCellMouseEventArgs = e;
-		if (dataGridViewCellMouseEventArgs.RowIndex != -1)
+		if (e.RowIndex != -1)
 		{
 			editButton.PerformClick();
 		}

@@ -81,14 +81,12 @@ internal sealed class InputDialog : Form
 
     private void InputDialog_KeyDown(object sender, KeyEventArgs e)
     {
-        KeyEventArgs args = e;
-
-        if (args.KeyValue == (int)Keys.Enter)
+        if (e.KeyValue == (int)Keys.Enter)
         {
             this.okButton.PerformClick();
         }
 
-        if (e.KeyValue != 27)
+        if (e.KeyValue != (int)Keys.Escape)
             return;
 
         this.cancelButton.PerformClick();
@@ -96,9 +94,7 @@ internal sealed class InputDialog : Form
 
     protected override void Dispose(bool disposing)
     {
-        bool dispose = disposing;
-
-        if (dispose && this.components != null)
+        if (disposing && this.components != null)
         {
             this.components.Dispose();
         }

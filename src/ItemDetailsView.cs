@@ -106,9 +106,7 @@ internal sealed class ItemDetailsView : UserControl
 
     protected override void Dispose(bool disposing)
     {
-        bool dispose = disposing;
-
-        if (dispose && this.components != null)
+        if (disposing && this.components != null)
         {
             this.components.Dispose();
         }

@@ -520,7 +520,7 @@ internal static class ResourceStrings
 		{ 1973736860, "Please enter the text to search for." },
 		{ 1973736875, "Text to search for" },
 		{ 1973736892, "Apply" },
-		{ 1973736916, "LBLIMP" },
+		{ 1973736916, "filterLabel" },
 		{ 1973736929, "Unreliable VAT payers" },
 		{ 1973736955, "TForm" },
 		{ 1973737026, "TextValue" },

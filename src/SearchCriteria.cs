@@ -58,10 +58,10 @@ internal sealed class SearchCriteria
     public bool ShowPrompt()
     {
         bool Answer = false;
-        using (CriteriaForm UTForm = new CriteriaForm())
+        using (CriteriaForm dialog = new CriteriaForm())
         {
-            UTForm.SetCriteria(this);
-            if (UTForm.ShowDialog() == DialogResult.OK)
+            dialog.SetCriteria(this);
+            if (dialog.ShowDialog() == DialogResult.OK)
             {
                 Answer = true;
             }

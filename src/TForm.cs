@@ -16,14 +16,14 @@ internal sealed class TForm : System.Windows.Forms.Form
 {
     #region Acceso primitivo que oculta el control interno e Utileria
 
-    private ResultViewer _Utileria;
+    private ResultViewer _viewer;
     public ResultViewer GetResult()
     {
-        return this._Utileria;
+        return this._viewer;
     }
     public void SetResult(ResultViewer value)
     {
-        this._Utileria = value;
+        this._viewer = value;
     }
 
     #endregion
@@ -52,7 +52,7 @@ internal sealed class TForm : System.Windows.Forms.Form
     {
         //INICIANDO
 
-        this.LBLIMP.Visible = false;
+        this.filterLabel.Visible = false;
         this.DataGridMainGrid.InterlockingSignal = ResourceStrings.GetString(1973690034);
         this.DataGridMainGrid.FullText = true;
         this.DataGridMainGrid.VisibleFullTextButton = false;
@@ -77,10 +77,10 @@ internal sealed class TForm : System.Windows.Forms.Form
         FSource.MoveFirst();
 
         //ENCABEZADO: FECHA Y TOTAL DE REGISTROS
-        DateTime FR = DateTime.Now.Date;
-        this.LBLNM.Text = String.Format(ResourceStrings.GetString(1973735559), FR.ToString(ResourceStrings.GetString(1973701500)));
-        int c = this.GetResult().GetTable().Rows.Count;
-        this.LBLIM.Text = String.Format(ResourceStrings.GetString(1973735778), c.ToString());
+        DateTime today = DateTime.Now.Date;
+        this.LBLNM.Text = String.Format(ResourceStrings.GetString(1973735559), today.ToString(ResourceStrings.GetString(1973701500)));
+        int rowCount = this.GetResult().GetTable().Rows.Count;
+        this.LBLIM.Text = String.Format(ResourceStrings.GetString(1973735778), rowCount.ToString());
     }
 
     //CONEXION:  
@@ -106,9 +106,7 @@ internal sealed class TForm : System.Windows.Forms.Form
     /// </summary>
     private void FormKeyDown(object sender, KeyEventArgs e)
     {
-        KeyEventArgs f = e;
-
-        if (f.KeyValue == (int)Keys.Enter) { ButtonClose.PerformClick(); }
+        if (e.KeyValue == (int)Keys.Enter) { ButtonClose.PerformClick(); }
         if (e.KeyValue == (int)Keys.Escape) { ButtonClose.PerformClick(); }
     }
 
@@ -124,28 +122,28 @@ internal sealed class TForm : System.Windows.Forms.Form
     /// </summary>
     private void RecordFind()
     {
-        SearchCriteria FindMsg = new SearchCriteria(this.GetResult().GetContext());
-        FindMsg.SetTitle(ResourceStrings.GetString(1973735727)); FindMsg.SetHint(ResourceStrings.GetString(1973735822));
+        SearchCriteria criteria = new SearchCriteria(this.GetResult().GetContext());
+        criteria.SetTitle(ResourceStrings.GetString(1973735727)); criteria.SetHint(ResourceStrings.GetString(1973735822));
 
-        if (FindMsg.ShowPrompt())
+        if (criteria.ShowPrompt())
         {
-            string FilterValue = (FindMsg.GetValue() ?? string.Empty).Replace("'", "''");
+            string FilterValue = (criteria.GetValue() ?? string.Empty).Replace("'", "''");
             FSource.Filter = String.Format(ResourceStrings.GetString(1973736281), FilterValue);
             if (FSource.Count < 1)
             {
-                this.GetResult().GetContext().ShowWarning(String.Format(ResourceStrings.GetString(1973736201), FindMsg.GetValue()));
+                this.GetResult().GetContext().ShowWarning(String.Format(ResourceStrings.GetString(1973736201), criteria.GetValue()));
                 FSource.Filter = String.Empty;
-                this.LBLIMP.Visible = false;
+                this.filterLabel.Visible = false;
                 return;
             }
-            this.LBLIMP.Text = String.Format(ResourceStrings.GetString(1973736336), FindMsg.GetValue());
-            this.LBLIMP.Visible = true;
+            this.filterLabel.Text = String.Format(ResourceStrings.GetString(1973736336), criteria.GetValue());
+            this.filterLabel.Visible = true;
             FSource.MoveFirst();
         }
         else
         {
             FSource.Filter = String.Empty;
-            this.LBLIMP.Visible = false;
+            this.filterLabel.Visible = false;
         }
     }
 
@@ -160,25 +158,25 @@ internal sealed class TForm : System.Windows.Forms.Form
     /// </summary>
     private void CellsExportExcel()
     {
-        var GuidSeq = Guid.NewGuid();
+        var tempId = Guid.NewGuid();
 
         //File Control Dialog
-        SaveFileDialog FilDiaEve = new SaveFileDialog();
-        FilDiaEve.Filter = ResourceStrings.GetString(1973736525);
-        FilDiaEve.DefaultExt = ResourceStrings.GetString(1973736546);
-        if (DialogResult.OK != FilDiaEve.ShowDialog()) { return; }
+        SaveFileDialog saveDialog = new SaveFileDialog();
+        saveDialog.Filter = ResourceStrings.GetString(1973736525);
+        saveDialog.DefaultExt = ResourceStrings.GetString(1973736546);
+        if (DialogResult.OK != saveDialog.ShowDialog()) { return; }
 
         //Mouse Pointer Set
         this.Cursor = Cursors.WaitCursor;
 
         //OWN Process
 
-        string SourceXlsTemporary = this.GetResult().GetContext().GetTempFolder() + GuidSeq.ToString();
-        this.GetResult().GetContext().GetTemporaryFiles().Add(SourceXlsTemporary);
-        File.Copy(this.GetResult().GetContext().GetResourceFolder() + ResourceStrings.GetString(1973736479), SourceXlsTemporary, true);
+        string tempFile = this.GetResult().GetContext().GetTempFolder() + tempId.ToString();
+        this.GetResult().GetContext().GetTemporaryFiles().Add(tempFile);
+        File.Copy(this.GetResult().GetContext().GetResourceFolder() + ResourceStrings.GetString(1973736479), tempFile, true);
 
         DataGridViewExporter Exporter = new DataGridViewExporter();
-        if (!Exporter.ExportToExcel(this.DataGridMainGrid.dgwMain, SourceXlsTemporary, 1, 1, 1, true, ResourceStrings.GetString(1973736463), ResourceStrings.GetString(1973736454)))
+        if (!Exporter.ExportToExcel(this.DataGridMainGrid.dgwMain, tempFile, 1, 1, 1, true, ResourceStrings.GetString(1973736463), ResourceStrings.GetString(1973736454)))
         {
             this.GetResult().GetContext().ShowError(Exporter.GetErrorMessage());
             this.Cursor = Cursors.Default;
@@ -186,17 +184,17 @@ internal sealed class TForm : System.Windows.Forms.Form
         }
 
         //Copies the file to the chosen destination
-        try { File.Copy(SourceXlsTemporary, FilDiaEve.FileName, true); }
-        catch (Exception Warn)
+        try { File.Copy(tempFile, saveDialog.FileName, true); }
+        catch (Exception ex)
         {
-            this.GetResult().GetContext().ShowError(String.Format(ResourceStrings.GetString(1973736498), Warn.Message));
+            this.GetResult().GetContext().ShowError(String.Format(ResourceStrings.GetString(1973736498), ex.Message));
             this.Cursor = Cursors.Default;
             return;
         }
 
         //Opens the saved file
-        try { Process.Start(FilDiaEve.FileName); }
-        catch (Exception Warn) { this.GetResult().GetContext().ShowError(Warn.Message); }
+        try { Process.Start(saveDialog.FileName); }
+        catch (Exception ex) { this.GetResult().GetContext().ShowError(ex.Message); }
 
         //Mouse Pointer Set Default
         this.Cursor = Cursors.Default;
@@ -228,7 +226,7 @@ internal sealed class TForm : System.Windows.Forms.Form
         this.LBLIM = new System.Windows.Forms.Label();
         this.LBLNM = new System.Windows.Forms.Label();
         this.ButtonExport = new System.Windows.Forms.ToolStripButton();
-        this.LBLIMP = new System.Windows.Forms.Label();
+        this.filterLabel = new System.Windows.Forms.Label();
         this.ToolStripPrincipal.SuspendLayout();
         this.PanelPrincipal01.SuspendLayout();
         this.PanelPrincipal02.SuspendLayout();
@@ -306,7 +304,7 @@ internal sealed class TForm : System.Windows.Forms.Form
         // PanelPrincipal02
         // 
         this.PanelPrincipal02.BackColor = System.Drawing.Color.White;
-        this.PanelPrincipal02.Controls.Add(this.LBLIMP);
+        this.PanelPrincipal02.Controls.Add(this.filterLabel);
         this.PanelPrincipal02.Controls.Add(this.LBLIM);
         this.PanelPrincipal02.Controls.Add(this.LBLNM);
         this.PanelPrincipal02.Dock = System.Windows.Forms.DockStyle.Top;
@@ -346,16 +344,16 @@ internal sealed class TForm : System.Windows.Forms.Form
         this.ButtonExport.Text = ResourceStrings.GetString(1973736747);
         this.ButtonExport.Click += new System.EventHandler(this.ButtonExport_Click);
         // 
-        // LBLIMP
+        // filterLabel
         // 
-        this.LBLIMP.AutoSize = true;
-        this.LBLIMP.Font = new System.Drawing.Font(ResourceStrings.GetString(1973710202), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-        this.LBLIMP.ForeColor = System.Drawing.Color.DimGray;
-        this.LBLIMP.Location = new System.Drawing.Point(330, 32);
-        this.LBLIMP.Name = ResourceStrings.GetString(1973736916);
-        this.LBLIMP.Size = new System.Drawing.Size(20, 16);
-        this.LBLIMP.TabIndex = 4;
-        this.LBLIMP.Text = ResourceStrings.GetString(1973701113);
+        this.filterLabel.AutoSize = true;
+        this.filterLabel.Font = new System.Drawing.Font(ResourceStrings.GetString(1973710202), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+        this.filterLabel.ForeColor = System.Drawing.Color.DimGray;
+        this.filterLabel.Location = new System.Drawing.Point(330, 32);
+        this.filterLabel.Name = ResourceStrings.GetString(1973736916);
+        this.filterLabel.Size = new System.Drawing.Size(20, 16);
+        this.filterLabel.TabIndex = 4;
+        this.filterLabel.Text = ResourceStrings.GetString(1973701113);
         // 
         // TForm
         // 
@@ -398,5 +396,5 @@ internal sealed class TForm : System.Windows.Forms.Form
 
     private System.Windows.Forms.Label LBLNM, LBLIM;
     private System.Windows.Forms.ToolStripButton ButtonExport;
-    private System.Windows.Forms.Label LBLIMP;
+    private System.Windows.Forms.Label filterLabel;
 }
