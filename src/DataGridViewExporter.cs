@@ -29,7 +29,7 @@ sealed class DataGridViewExporter
         SetFormatOverrides(new Dictionary<string, string>());
         SetExportTime(DateTime.MinValue);
 
-        SetHeaderFontSize(16);
+        SetTitleFontSize(16);
         _totals = new Dictionary<int, decimal>();
         _columnsToSum = new Dictionary<string, int>();
     }
@@ -78,12 +78,12 @@ sealed class DataGridViewExporter
         _reportTitle = reportTitle;
     }
 
-    public int GetHeaderFontSize()
+    public int GetTitleFontSize()
     {
         return _titleFontSize;
     }
 
-    public void SetHeaderFontSize(int titleFontSize)
+    public void SetTitleFontSize(int titleFontSize)
     {
         _titleFontSize = titleFontSize;
     }
@@ -125,7 +125,7 @@ sealed class DataGridViewExporter
         {
             fmt = xls.GetCellVisibleFormatDef(rowPosition, colPosition);
             fmt.Font.Style = TFlxFontStyles.Bold;
-            fmt.Font.Size20 = GetHeaderFontSize() * 20;
+            fmt.Font.Size20 = GetTitleFontSize() * 20;
             fmt.FillPattern.Pattern = TFlxPatternStyle.Solid;
             System.Drawing.Color clBackground = dgv.ColumnHeadersDefaultCellStyle.BackColor;                
             fmt.FillPattern.FgColor = clBackground;

@@ -42,13 +42,13 @@ internal sealed class MainForm2 : Form
     private void OnFormLoad(object sender, EventArgs e)
     {
         // realizar rotina padrão
-        ValidateData();
+        FillForm();
     }
 
     /// <summary>
     /// Realizar validação inicial dos dados
     /// </summary>
-    private void ValidateData()
+    private void FillForm()
     {
         // inicializar controles do formulario
         FillHeader();

@@ -36,18 +36,18 @@ partial class MainForm3
         this.tsbExit = new System.Windows.Forms.ToolStripButton();
         this.pnlVersionInfo = new System.Windows.Forms.Panel();
         this.lnkUpdate = new System.Windows.Forms.LinkLabel();
-        this.lblVersionAlgorithm = new System.Windows.Forms.Label();
+        this.lblDataSource = new System.Windows.Forms.Label();
         this.lblVersionProgram = new System.Windows.Forms.Label();
         this.bwProcessAPI = new System.ComponentModel.BackgroundWorker();
         this.tbcMain = new TabHost();
         this.tbpOverview = new System.Windows.Forms.TabPage();
-        this.lblEmail = new System.Windows.Forms.Label();
+        this.lblDescriptionTitle = new System.Windows.Forms.Label();
         this.lnkEmail = new System.Windows.Forms.LinkLabel();
-        this.lblCostsGBP = new System.Windows.Forms.Label();
-        this.lblCosts = new System.Windows.Forms.Label();
-        this.lblCollectedGBP = new System.Windows.Forms.Label();
-        this.lblCollected = new System.Windows.Forms.Label();
-        this.lblYouHaveCollected = new System.Windows.Forms.Label();
+        this.lblInstructions = new System.Windows.Forms.Label();
+        this.lblInstructionsTitle = new System.Windows.Forms.Label();
+        this.lblDescription = new System.Windows.Forms.Label();
+        this.lblWelcome = new System.Windows.Forms.Label();
+        this.lblWelcomeText = new System.Windows.Forms.Label();
         this.picLogo = new System.Windows.Forms.PictureBox();
         this.tbpEntries = new System.Windows.Forms.TabPage();
         this.tbpProcessing = new System.Windows.Forms.TabPage();
@@ -200,7 +200,7 @@ partial class MainForm3
         // 
         this.pnlVersionInfo.BackColor = System.Drawing.Color.Gray;
         this.pnlVersionInfo.Controls.Add(this.lnkUpdate);
-        this.pnlVersionInfo.Controls.Add(this.lblVersionAlgorithm);
+        this.pnlVersionInfo.Controls.Add(this.lblDataSource);
         this.pnlVersionInfo.Controls.Add(this.lblVersionProgram);
         this.pnlVersionInfo.Location = new System.Drawing.Point(666, 0);
         this.pnlVersionInfo.Name = ResourceStrings.GetString(1973710023);
@@ -221,16 +221,16 @@ partial class MainForm3
         this.lnkUpdate.Text = ResourceStrings.GetString(1973709969);
         this.lnkUpdate.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkUpdate_LinkClicked);
         // 
-        // lblVersionAlgorithm
+        // lblDataSource
         // 
-        this.lblVersionAlgorithm.AutoSize = true;
-        this.lblVersionAlgorithm.Font = new System.Drawing.Font(ResourceStrings.GetString(1973706134), 9F);
-        this.lblVersionAlgorithm.ForeColor = System.Drawing.Color.Gainsboro;
-        this.lblVersionAlgorithm.Location = new System.Drawing.Point(1, 26);
-        this.lblVersionAlgorithm.Name = ResourceStrings.GetString(1973709959);
-        this.lblVersionAlgorithm.Size = new System.Drawing.Size(91, 15);
-        this.lblVersionAlgorithm.TabIndex = 1;
-        this.lblVersionAlgorithm.Text = ResourceStrings.GetString(1973709985);
+        this.lblDataSource.AutoSize = true;
+        this.lblDataSource.Font = new System.Drawing.Font(ResourceStrings.GetString(1973706134), 9F);
+        this.lblDataSource.ForeColor = System.Drawing.Color.Gainsboro;
+        this.lblDataSource.Location = new System.Drawing.Point(1, 26);
+        this.lblDataSource.Name = ResourceStrings.GetString(1973709959);
+        this.lblDataSource.Size = new System.Drawing.Size(91, 15);
+        this.lblDataSource.TabIndex = 1;
+        this.lblDataSource.Text = ResourceStrings.GetString(1973709985);
         // 
         // lblVersionProgram
         // 
@@ -267,13 +267,13 @@ partial class MainForm3
         // tbpOverview
         // 
         this.tbpOverview.BackColor = System.Drawing.Color.DimGray;
-        this.tbpOverview.Controls.Add(this.lblEmail);
+        this.tbpOverview.Controls.Add(this.lblDescriptionTitle);
         this.tbpOverview.Controls.Add(this.lnkEmail);
-        this.tbpOverview.Controls.Add(this.lblCostsGBP);
-        this.tbpOverview.Controls.Add(this.lblCosts);
-        this.tbpOverview.Controls.Add(this.lblCollectedGBP);
-        this.tbpOverview.Controls.Add(this.lblCollected);
-        this.tbpOverview.Controls.Add(this.lblYouHaveCollected);
+        this.tbpOverview.Controls.Add(this.lblInstructions);
+        this.tbpOverview.Controls.Add(this.lblInstructionsTitle);
+        this.tbpOverview.Controls.Add(this.lblDescription);
+        this.tbpOverview.Controls.Add(this.lblWelcome);
+        this.tbpOverview.Controls.Add(this.lblWelcomeText);
         this.tbpOverview.Controls.Add(this.picLogo);
         this.tbpOverview.Location = new System.Drawing.Point(4, 5);
         this.tbpOverview.Name = ResourceStrings.GetString(1973710167);
@@ -282,16 +282,16 @@ partial class MainForm3
         this.tbpOverview.TabIndex = 0;
         this.tbpOverview.Text = ResourceStrings.GetString(1973710167);
         // 
-        // lblEmail
+        // lblDescriptionTitle
         // 
-        this.lblEmail.AutoSize = true;
-        this.lblEmail.Font = new System.Drawing.Font(ResourceStrings.GetString(1973710202), 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-        this.lblEmail.ForeColor = System.Drawing.Color.Gainsboro;
-        this.lblEmail.Location = new System.Drawing.Point(8, 62);
-        this.lblEmail.Name = ResourceStrings.GetString(1973702044);
-        this.lblEmail.Size = new System.Drawing.Size(381, 18);
-        this.lblEmail.TabIndex = 7;
-        this.lblEmail.Text = ResourceStrings.GetString(1973710184);
+        this.lblDescriptionTitle.AutoSize = true;
+        this.lblDescriptionTitle.Font = new System.Drawing.Font(ResourceStrings.GetString(1973710202), 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+        this.lblDescriptionTitle.ForeColor = System.Drawing.Color.Gainsboro;
+        this.lblDescriptionTitle.Location = new System.Drawing.Point(8, 62);
+        this.lblDescriptionTitle.Name = ResourceStrings.GetString(1973702044);
+        this.lblDescriptionTitle.Size = new System.Drawing.Size(381, 18);
+        this.lblDescriptionTitle.TabIndex = 7;
+        this.lblDescriptionTitle.Text = ResourceStrings.GetString(1973710184);
         // 
         // lnkEmail
         // 
@@ -308,57 +308,57 @@ partial class MainForm3
         this.lnkEmail.Text = ResourceStrings.GetString(1973710117);
         this.lnkEmail.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkEmail_LinkClicked);
         // 
-        // lblCostsGBP
+        // lblInstructions
         // 
-        this.lblCostsGBP.Font = new System.Drawing.Font(ResourceStrings.GetString(1973710202), 12F);
-        this.lblCostsGBP.ForeColor = System.Drawing.Color.Gainsboro;
-        this.lblCostsGBP.Location = new System.Drawing.Point(8, 252);
-        this.lblCostsGBP.Name = ResourceStrings.GetString(1973702234);
-        this.lblCostsGBP.Size = new System.Drawing.Size(745, 153);
-        this.lblCostsGBP.TabIndex = 5;
-        this.lblCostsGBP.Text = resources.GetString(ResourceStrings.GetString(1973710248));
+        this.lblInstructions.Font = new System.Drawing.Font(ResourceStrings.GetString(1973710202), 12F);
+        this.lblInstructions.ForeColor = System.Drawing.Color.Gainsboro;
+        this.lblInstructions.Location = new System.Drawing.Point(8, 252);
+        this.lblInstructions.Name = ResourceStrings.GetString(1973702234);
+        this.lblInstructions.Size = new System.Drawing.Size(745, 153);
+        this.lblInstructions.TabIndex = 5;
+        this.lblInstructions.Text = resources.GetString(ResourceStrings.GetString(1973710248));
         // 
-        // lblCosts
+        // lblInstructionsTitle
         // 
-        this.lblCosts.AutoSize = true;
-        this.lblCosts.Font = new System.Drawing.Font(ResourceStrings.GetString(1973710202), 12F, System.Drawing.FontStyle.Bold);
-        this.lblCosts.ForeColor = System.Drawing.Color.Gainsboro;
-        this.lblCosts.Location = new System.Drawing.Point(8, 230);
-        this.lblCosts.Name = ResourceStrings.GetString(1973702311);
-        this.lblCosts.Size = new System.Drawing.Size(192, 18);
-        this.lblCosts.TabIndex = 4;
-        this.lblCosts.Text = ResourceStrings.GetString(1973710426);
+        this.lblInstructionsTitle.AutoSize = true;
+        this.lblInstructionsTitle.Font = new System.Drawing.Font(ResourceStrings.GetString(1973710202), 12F, System.Drawing.FontStyle.Bold);
+        this.lblInstructionsTitle.ForeColor = System.Drawing.Color.Gainsboro;
+        this.lblInstructionsTitle.Location = new System.Drawing.Point(8, 230);
+        this.lblInstructionsTitle.Name = ResourceStrings.GetString(1973702311);
+        this.lblInstructionsTitle.Size = new System.Drawing.Size(192, 18);
+        this.lblInstructionsTitle.TabIndex = 4;
+        this.lblInstructionsTitle.Text = ResourceStrings.GetString(1973710426);
         // 
-        // lblCollectedGBP
+        // lblDescription
         // 
-        this.lblCollectedGBP.Font = new System.Drawing.Font(ResourceStrings.GetString(1973710202), 12F);
-        this.lblCollectedGBP.ForeColor = System.Drawing.Color.Gainsboro;
-        this.lblCollectedGBP.Location = new System.Drawing.Point(8, 84);
-        this.lblCollectedGBP.Name = ResourceStrings.GetString(1973702529);
-        this.lblCollectedGBP.Size = new System.Drawing.Size(745, 132);
-        this.lblCollectedGBP.TabIndex = 3;
-        this.lblCollectedGBP.Text = resources.GetString(ResourceStrings.GetString(1973710443));
+        this.lblDescription.Font = new System.Drawing.Font(ResourceStrings.GetString(1973710202), 12F);
+        this.lblDescription.ForeColor = System.Drawing.Color.Gainsboro;
+        this.lblDescription.Location = new System.Drawing.Point(8, 84);
+        this.lblDescription.Name = ResourceStrings.GetString(1973702529);
+        this.lblDescription.Size = new System.Drawing.Size(745, 132);
+        this.lblDescription.TabIndex = 3;
+        this.lblDescription.Text = resources.GetString(ResourceStrings.GetString(1973710443));
         // 
-        // lblCollected
+        // lblWelcome
         // 
-        this.lblCollected.AutoSize = true;
-        this.lblCollected.Font = new System.Drawing.Font(ResourceStrings.GetString(1973710202), 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-        this.lblCollected.ForeColor = System.Drawing.Color.Gainsboro;
-        this.lblCollected.Location = new System.Drawing.Point(60, 10);
-        this.lblCollected.Name = ResourceStrings.GetString(1973702562);
-        this.lblCollected.Size = new System.Drawing.Size(191, 18);
-        this.lblCollected.TabIndex = 2;
-        this.lblCollected.Text = ResourceStrings.GetString(1973710365);
+        this.lblWelcome.AutoSize = true;
+        this.lblWelcome.Font = new System.Drawing.Font(ResourceStrings.GetString(1973710202), 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+        this.lblWelcome.ForeColor = System.Drawing.Color.Gainsboro;
+        this.lblWelcome.Location = new System.Drawing.Point(60, 10);
+        this.lblWelcome.Name = ResourceStrings.GetString(1973702562);
+        this.lblWelcome.Size = new System.Drawing.Size(191, 18);
+        this.lblWelcome.TabIndex = 2;
+        this.lblWelcome.Text = ResourceStrings.GetString(1973710365);
         // 
-        // lblYouHaveCollected
+        // lblWelcomeText
         // 
-        this.lblYouHaveCollected.Font = new System.Drawing.Font(ResourceStrings.GetString(1973710202), 12F);
-        this.lblYouHaveCollected.ForeColor = System.Drawing.Color.Gainsboro;
-        this.lblYouHaveCollected.Location = new System.Drawing.Point(60, 32);
-        this.lblYouHaveCollected.Name = ResourceStrings.GetString(1973698606);
-        this.lblYouHaveCollected.Size = new System.Drawing.Size(693, 22);
-        this.lblYouHaveCollected.TabIndex = 1;
-        this.lblYouHaveCollected.Text = ResourceStrings.GetString(1973710393);
+        this.lblWelcomeText.Font = new System.Drawing.Font(ResourceStrings.GetString(1973710202), 12F);
+        this.lblWelcomeText.ForeColor = System.Drawing.Color.Gainsboro;
+        this.lblWelcomeText.Location = new System.Drawing.Point(60, 32);
+        this.lblWelcomeText.Name = ResourceStrings.GetString(1973698606);
+        this.lblWelcomeText.Size = new System.Drawing.Size(693, 22);
+        this.lblWelcomeText.TabIndex = 1;
+        this.lblWelcomeText.Text = ResourceStrings.GetString(1973710393);
         // 
         // picLogo
         // 
@@ -672,16 +672,16 @@ partial class MainForm3
     private System.Windows.Forms.TabPage tbpOverview;
     private System.Windows.Forms.TabPage tbpEntries;
     private System.Windows.Forms.Panel pnlVersionInfo;
-    private System.Windows.Forms.Label lblVersionAlgorithm;
+    private System.Windows.Forms.Label lblDataSource;
     private System.Windows.Forms.Label lblVersionProgram;
-    private System.Windows.Forms.Label lblYouHaveCollected;
+    private System.Windows.Forms.Label lblWelcomeText;
     private System.Windows.Forms.PictureBox picLogo;
-    private System.Windows.Forms.Label lblCollected;
-    private System.Windows.Forms.Label lblCostsGBP;
-    private System.Windows.Forms.Label lblCosts;
-    private System.Windows.Forms.Label lblCollectedGBP;
+    private System.Windows.Forms.Label lblWelcome;
+    private System.Windows.Forms.Label lblInstructions;
+    private System.Windows.Forms.Label lblInstructionsTitle;
+    private System.Windows.Forms.Label lblDescription;
     private System.Windows.Forms.LinkLabel lnkEmail;
-    private System.Windows.Forms.Label lblEmail;
+    private System.Windows.Forms.Label lblDescriptionTitle;
     private System.ComponentModel.BackgroundWorker bwProcessAPI;
     private System.Windows.Forms.TabPage tbpProcessing;
     private System.Windows.Forms.Label lblProcessingTitle;

@@ -376,7 +376,7 @@ internal static class ResourceStrings
 		{ 1973709910, "Help" },
 		{ 1973709912, "tsbHelp" },
 		{ 1973709951, "Show the help" },
-		{ 1973709959, "lblVersionAlgorithm" },
+		{ 1973709959, "lblDataSource" },
 		{ 1973709969, "Update available" },
 		{ 1973709985, "Data: MF ČR" },
 		{ 1973710023, "pnlVersionInfo" },
